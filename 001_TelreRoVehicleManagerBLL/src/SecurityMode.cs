@@ -1,0 +1,12 @@
+namespace TelreRo.VehicleManager.BLL
+{
+    /// <summary>
+    /// Modify is zero, so default(SecurityMode) means modify access.
+    /// </summary>
+    public enum SecurityMode : int
+    {
+        Modify = 0,
+        ReadOnly = 1,
+        None = 2,
+    }
+}

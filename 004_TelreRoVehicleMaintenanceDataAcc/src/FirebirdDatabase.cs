@@ -3,9 +3,9 @@ using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Globalization;
-using FirebirdSql.Data.Firebird;
-using FirebirdSql.Data.Firebird.Services;
-using FirebirdSql.Data.Firebird.Isql;
+using FirebirdSql.Data.FirebirdClient;
+using FirebirdSql.Data.Services;
+using FirebirdSql.Data.Isql;
 
 namespace TelreRo.VehicleMaintenance.DataAccess
 {
@@ -48,7 +48,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			}
 			FbConnectionStringBuilder fbcsb = new FbConnectionStringBuilder();
 			// ServerType 1 selects embedded Firebird, so DatabasePath must be a local file path.
-			fbcsb.ServerType = 1;
+			fbcsb.ServerType = FbServerType.Embedded;
 			fbcsb.Database = DatabasePath;
 			fbcsb.UserID = "SYSDBA";
 			fbcsb.Password = "masterkey";
@@ -68,8 +68,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			}
 		}
 		/// <summary>
-		/// Same as Create, but the script is read from a TextReader. The path is upper-cased before
-		/// it is used for creation.
+		/// Same as Create, but the script is read from a TextReader.
 		/// </summary>
 		public void CreateFromScript(TextReader dbScript)
 		{
@@ -82,8 +81,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				Directory.CreateDirectory(Directory.GetParent(DatabasePath).FullName);
 			}
 			FbConnectionStringBuilder fbcsb = new FbConnectionStringBuilder();
-			fbcsb.ServerType = 1;
-			fbcsb.Database = DatabasePath.ToUpper(CultureInfo.InvariantCulture);
+			fbcsb.ServerType = FbServerType.Embedded;
+			fbcsb.Database = DatabasePath;
 			fbcsb.UserID = "SYSDBA";
 			fbcsb.Password = "masterkey";
 			
@@ -110,7 +109,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			// and the database is the "VehicleManager" alias.
 			if (VehicleMaintenanceDataAccessBase.dbType == DatabaseType.FirebirdEmbedded)
 			{
-				fbcsb.ServerType = 1;
+				fbcsb.ServerType = FbServerType.Embedded;
 				fbcsb.Database = VehicleMaintenanceDataAccessBase.DatabasePath;
 			}
 			else
@@ -132,7 +131,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 
 			// Subscribe to the service output event 
 			// to get verbose information about the operation. 
-			backupSvc.ServiceOutput += new ServiceOutputEventHandler(ServiceOutput);
+			backupSvc.ServiceOutput += ServiceOutput;
 
 			// Start the backup process 
 			backupSvc.Execute();
@@ -160,7 +159,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			// always puts it back.
 			VehicleMaintenanceDataAccessBase.DatabasePath = restoreFile;
 			fbcsb.Database = restoreFile;
-			fbcsb.ServerType = 1;
+			fbcsb.ServerType = FbServerType.Embedded;
 			fbcsb.UserID = "SYSDBA";
 			fbcsb.Password = "masterkey";
 
@@ -172,7 +171,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			restoreSvc.PageSize = 4096;
 			restoreSvc.Options = FbRestoreFlags.Create | FbRestoreFlags.Replace;
 
-			restoreSvc.ServiceOutput += new ServiceOutputEventHandler(ServiceOutput);
+			restoreSvc.ServiceOutput += ServiceOutput;
 			try
 			{
 				// Pooled connections are cleared before and after the restore so that no handle
@@ -293,7 +292,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 		private static bool restoreviaservicemanager(string fromFileName, string toDatabase)
 		{
 			FbConnectionStringBuilder fbcsb = new FbConnectionStringBuilder();
-			fbcsb.ServerType = 1;
+			fbcsb.ServerType = FbServerType.Embedded;
 			// This uses embedded mode, so the DataSource host is set but the scratch file is
 			// written locally.
 			fbcsb.DataSource = VehicleMaintenanceDataAccessBase.DatabasePath;
@@ -349,13 +348,13 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			fbcmd.Connection = fbcon;
 			
 			// Parse a create table script
-			FbScript script = new FbScript(dbScriptPath);
+			FbScript script = FbScript.LoadFromFile(dbScriptPath);
 			script.Parse();
 
 			try
 			{
 				// Add tables to the newly created database
-				foreach (string cmd in script.Results)
+				foreach (string cmd in script.Results.ConvertAll(s => s.Text))
 				{
 					fbcmd.CommandText = cmd;
 					fbcmd.ExecuteNonQuery();
@@ -391,7 +390,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			fbcon.Open();
 						
 			// Parse a create table script
-			FbScript script = new FbScript(dbScript);
+			FbScript script = new FbScript(dbScript.ReadToEnd());
 			script.Parse();
 
 			// Create a command
@@ -400,7 +399,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			try
 			{
 				// Add tables to the newly created database
-				foreach (string cmd in script.Results)
+				foreach (string cmd in script.Results.ConvertAll(s => s.Text))
 				{
 					fbcmd.CommandText = cmd;
 					fbcmd.ExecuteNonQuery();

@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
-using FirebirdSql.Data.Firebird.Isql;
+using FirebirdSql.Data.FirebirdClient;
+using FirebirdSql.Data.Isql;
 using System.Configuration;
 using System.Globalization;
 using System.Reflection;
@@ -129,12 +129,12 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 
                             using (TextReader sr = GetContentsAsStreamReaderFromEmbeddedResource(ConfigurationManager.AppSettings[key]))
                             {
-                                FbScript script = new FbScript(sr);
+                                FbScript script = new FbScript(sr.ReadToEnd());
                                 script.Parse();
                                 // Each parsed statement runs as its own command on one open
                                 // connection; a failing statement stops the loop and earlier
                                 // statements are not undone here.
-                                foreach (string cmdText in script.Results)
+                                foreach (string cmdText in script.Results.ConvertAll(s => s.Text))
                                 {
                                     cmd.CommandText = cmdText;
                                     cmd.ExecuteNonQuery();

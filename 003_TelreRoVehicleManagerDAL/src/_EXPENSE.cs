@@ -1,5 +1,5 @@
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Collections;
 using System.Collections.Specialized;
 using MyGeneration.dOOdads;

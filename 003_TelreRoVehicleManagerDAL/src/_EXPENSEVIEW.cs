@@ -5,7 +5,7 @@ using System.Data.SqlTypes;
 using System.Collections;
 
 using MyGeneration.dOOdads;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace TelreRo.VehicleManager.DAL
 {

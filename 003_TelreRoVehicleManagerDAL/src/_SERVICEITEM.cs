@@ -5,7 +5,7 @@ using System.Data.Common;
 using System.Collections;
 using System.Collections.Specialized;
 using MyGeneration.dOOdads;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace TelreRo.VehicleManager.DAL
 {

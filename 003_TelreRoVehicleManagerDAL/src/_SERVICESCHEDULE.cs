@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
 
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using MyGeneration.dOOdads;
 
 namespace TelreRo.VehicleManager.DAL

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using MyGeneration.dOOdads;
 
 namespace TelreRo.VehicleManager.DAL

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using MyGeneration.dOOdads;
 
 namespace TelreRo.VehicleManager.DAL

@@ -2,7 +2,7 @@ namespace TelreRo.VehicleManager.DAL
 {
 	using System;
 	using System.Data;
-	using FirebirdSql.Data.Firebird;
+	using FirebirdSql.Data.FirebirdClient;
 	using MyGeneration.dOOdads;
 	
 	public abstract class _VENDOR : FirebirdSqlEntity

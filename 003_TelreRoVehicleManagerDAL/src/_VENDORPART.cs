@@ -539,7 +539,7 @@ namespace TelreRo.VehicleManager.DAL
 	
 		protected override IDbCommand GetInsertCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = CommandType.StoredProcedure;
 			// The first placeholder must stay VENDORPARTID because its parameter is switched to
 			// InputOutput below; the four placeholders take the parameters in the order
@@ -548,10 +548,10 @@ namespace TelreRo.VehicleManager.DAL
 
 			CreateParameters(cmd);	
 			
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			// VENDORPARTID is made InputOutput so the key PI_VENDORPART returns can be written
 			// back into the row after the insert.
-			p = (FirebirdSql.Data.Firebird.FbParameter)cmd.Parameters[_VENDORPART.Parameters.VENDORPARTID.ParameterName];
+			p = (FirebirdSql.Data.FirebirdClient.FbParameter)cmd.Parameters[_VENDORPART.Parameters.VENDORPARTID.ParameterName];
 			p.Direction = ParameterDirection.InputOutput;
 
 			return cmd;
@@ -559,7 +559,7 @@ namespace TelreRo.VehicleManager.DAL
 	
 		protected override IDbCommand GetUpdateCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = CommandType.StoredProcedure;
 			cmd.CommandText = "EXECUTE PROCEDURE PU_VENDORPART (?,?,?,?)";
 
@@ -570,13 +570,13 @@ namespace TelreRo.VehicleManager.DAL
 		
 		protected override IDbCommand GetDeleteCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = CommandType.StoredProcedure;
 			// Delete passes only the key, so the other columns of the row play no part in which
 			// record is removed.
 			cmd.CommandText = "EXECUTE PROCEDURE PD_VENDORPART (?)";
 			
-			FirebirdSql.Data.Firebird.FbParameter p;	
+			FirebirdSql.Data.FirebirdClient.FbParameter p;	
 			p = cmd.Parameters.Add(Parameters.VENDORPARTID);
 			p.SourceColumn = ColumnNames.VENDORPARTID;
 			// The key is taken from the Current row version.
@@ -590,9 +590,9 @@ namespace TelreRo.VehicleManager.DAL
 		/// in PI_VENDORPART and PU_VENDORPART, so adding, removing or reordering a parameter means
 		/// changing both procedure calls to match.
 		/// </summary>
-		private IDbCommand CreateParameters(FirebirdSql.Data.Firebird.FbCommand cmd)
+		private IDbCommand CreateParameters(FirebirdSql.Data.FirebirdClient.FbCommand cmd)
 		{
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 
 			p = cmd.Parameters.Add(_VENDORPART.Parameters.VENDORPARTID);
 			p.SourceColumn = ColumnNames.VENDORPARTID;
@@ -623,35 +623,35 @@ namespace TelreRo.VehicleManager.DAL
         /// </summary>
         protected class Parameters
         {
-			public static FirebirdSql.Data.Firebird.FbParameter VENDORPARTID
+			public static FirebirdSql.Data.FirebirdClient.FbParameter VENDORPARTID
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@VENDORPARTID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@VENDORPARTID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0);
 				}
 			}
 			
-			public static FirebirdSql.Data.Firebird.FbParameter VENDOR_ID
+			public static FirebirdSql.Data.FirebirdClient.FbParameter VENDOR_ID
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@VENDOR_ID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@VENDOR_ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0);
 				}
 			}
 			
-			public static FirebirdSql.Data.Firebird.FbParameter PART_ID
+			public static FirebirdSql.Data.FirebirdClient.FbParameter PART_ID
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@PART_ID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@PART_ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0);
 				}
 			}
 			
-			public static FirebirdSql.Data.Firebird.FbParameter PREFERRED
+			public static FirebirdSql.Data.FirebirdClient.FbParameter PREFERRED
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@PREFERRED", FirebirdSql.Data.Firebird.FbDbType.SmallInt, 0);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@PREFERRED", FirebirdSql.Data.FirebirdClient.FbDbType.SmallInt, 0);
 				}
 			}
 		}	

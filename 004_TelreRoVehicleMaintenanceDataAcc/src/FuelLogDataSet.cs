@@ -105,7 +105,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                 dbCommandWrapper.AddInParameter("@VOLUMEUNIT", DbType.String, updatedDataRow["VOLUMEUNIT"].ToString());
                 // ENDODOMETER is parsed from its invariant string form, so "12345.6" becomes
                 // 12345.6f. A DBNull gives an empty string and throws FormatException.
-                dbCommandWrapper.AddInParameter("@ENDODOMETER",DbType.Single, Convert.ToSingle(updatedDataRow["ENDODOMETER"].ToString(), CultureInfo.InvariantCulture));
+                dbCommandWrapper.AddInParameter("@ENDODOMETER",DbType.Single, Convert.ToSingle(Convert.ToString(updatedDataRow["ENDODOMETER"], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
                 dbCommandWrapper.AddInParameter("@ODOMETERUNIT", DbType.String, updatedDataRow["ODOMETERUNIT"].ToString());
                 dbCommandWrapper.AddInParameter("@PRICEUNIT", DbType.String, updatedDataRow["PRICEUNIT"].ToString());
                 dbCommandWrapper.AddInParameter("@REIMBURSEMENTFLAG", DbType.Int16, updatedDataRow["REIMBURSEMENTFLAG"]);

@@ -55,7 +55,7 @@ namespace TelreRo.VehicleManager.BLL
 		#region Comparison Functions
 
         /// <summary>
-        /// MAX over an empty table converts to 0.
+        /// MAX over an empty table is NULL, which gives 0.
         /// </summary>
         public static int MaxID
         {
@@ -63,7 +63,7 @@ namespace TelreRo.VehicleManager.BLL
             {
                 CONTACT c = new CONTACT();
                 c.LoadFromRawSql("SELECT MAX(CONTACTID) FROM CONTACT");
-                return Convert.ToInt32(c.DefaultView.Table.Rows[0][0]);
+                return c.DefaultView.Table.Rows[0].IsNull(0) ? 0 : Convert.ToInt32(c.DefaultView.Table.Rows[0][0]);
             }
         }
 

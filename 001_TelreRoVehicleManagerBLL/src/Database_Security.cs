@@ -113,10 +113,10 @@ namespace TelreRo.VehicleManager.BLL
             parms.Where.ParameterKey.Value = "PasswordToModify";
             parms.Where.ParameterKey.Operator = MyGeneration.dOOdads.WhereParameter.Operand.Equal;
             parms.Query.Load();
-            // if no row, but something typed in
-            if (parms.RowCount == 0 && newPasswordHash.Length > 0)
+            // if no row, a change only if something typed in
+            if (parms.RowCount == 0)
             {
-                return true;
+                return newPasswordHash.Length > 0;
             }
             // When the row exists, any difference counts, including clearing the password.
             return parms.ParameterValue != newPasswordHash;

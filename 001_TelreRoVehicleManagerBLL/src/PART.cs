@@ -175,6 +175,8 @@ namespace TelreRo.VehicleManager.BLL
 
                //reset flags
                this.throwErrorOnDuplicatePartNumber = true;
+               this.throwErrorOnDuplicatePartNameAndNumber = true;
+               this.throwErrorOnMissingPartName = true;
 
                 if (PartAdded != null)
                 {

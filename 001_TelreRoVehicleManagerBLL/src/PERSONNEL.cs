@@ -95,7 +95,7 @@ namespace TelreRo.VehicleManager.BLL
 
         /// <summary>
         /// This loads a fresh object so the current rows are left untouched. MAX over an empty
-        /// table returns DBNull, and Convert.ToInt32 turns that into 0.
+        /// table returns DBNull, which gives 0.
         /// </summary>
         public int MaxID
         {
@@ -103,7 +103,7 @@ namespace TelreRo.VehicleManager.BLL
             {
                 PERSONNEL p = new PERSONNEL();
                 p.LoadFromRawSql("SELECT MAX(PERSONNELID) FROM PERSONNEL");
-                return Convert.ToInt32(p.DefaultView.Table.Rows[0][0]);
+                return p.DefaultView.Table.Rows[0].IsNull(0) ? 0 : Convert.ToInt32(p.DefaultView.Table.Rows[0][0]);
             }
         }
 		#endregion

@@ -36,7 +36,7 @@ namespace TelreRo.VehicleManager.BLL
             {
                 VENDOR v = new VENDOR();
                 v.LoadFromRawSql("SELECT MAX(VENDORID) FROM VENDOR");
-                return Convert.ToInt32(v.DefaultView.Table.Rows[0][0]);
+                return v.DefaultView.Table.Rows[0].IsNull(0) ? 0 : Convert.ToInt32(v.DefaultView.Table.Rows[0][0]);
             }
         }
         public void SaveAsAdministrator()

@@ -1,0 +1,12 @@
+namespace TelreRo.VehicleManager.BLL
+{
+    /// <summary>
+    /// The pick lists the create script seeds; each value is the PickList_ID of its list.
+    /// </summary>
+    public enum PickListModel : int
+    {
+        FuelBrands = 1,
+        FuelGrades = 2,
+        StateProvinces = 3,
+    }
+}

@@ -283,11 +283,15 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 			}
 		}
 		// A non-zero result is stored as the part's id, so later links use the saved id. A result
-		// of zero leaves PartId unchanged.
+		// of zero leaves PartId unchanged. The data set inserts every row that is not Modified, so
+		// a saved part is marked Modified, and a new one joins its table once inserted.
+		if(PartId != 0 && partdatarow.RowState == DataRowState.Unchanged) partdatarow.SetModified();
 		int ret = PartDataSet.Update(ToDataRow());
 		if(ret != 0)
 		{
 			partdatarow["PartId"] = ret;
+			if(partdatarow.RowState == DataRowState.Detached) partdatarow.Table.Rows.Add(partdatarow);
+			partdatarow.AcceptChanges();
 		}
 		// Done after the id is written back, so the link uses the saved part's id.
 		if(preferredvendor != null)

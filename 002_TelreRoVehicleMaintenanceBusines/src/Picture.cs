@@ -52,7 +52,8 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 
 		public void Clear()
 		{
-			this.FileName = string.Empty;
+			this.filename = string.Empty;
+			this.vehicleimage = null;
 			if (this.ImageCleared != null)
 				this.ImageCleared(null,null);
 		}

@@ -313,9 +313,9 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic {
 		}
 
 		/// <summary>
-		/// Takes the named frequencies first, then forms like "every 3 Months". An unknown unit
-		/// counts as months, and a string with no known unit goes that way too. With "every 2
-		/// Weeks", 1 March gives 15 March.
+		/// Takes the named frequencies first, an empty one counting as "Monthly", then forms like
+		/// "every 3 Months"; a string with no known unit is read as months and throws unless it has
+		/// that form. With "every 2 Weeks", 1 March gives 15 March.
 		/// </summary>
 		public static DateTime IncrementDate(DateTime dateToIncrement, string calendarFrequency) {
 			if (calendarFrequency == null) {
@@ -327,6 +327,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic {
 					return dateToIncrement.AddDays(1);
 				case "Weekly":
 					return dateToIncrement.AddDays(7);
+				case "":
 				case "Monthly":
 					return dateToIncrement.AddMonths(1);
 				case "Yearly":

@@ -70,7 +70,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		}
 
 		/// <summary>
-		/// Writes the row and stores the id that comes back, so a new template picks up its key.
+		/// Writes the row and stores the id an insert gives back, so a new template picks up its key.
 		/// </summary>
 		public int Update()
 		{
@@ -83,7 +83,9 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 					temp[col.ColumnName] = this.servicetemplatedatarow[col.ColumnName];
 				}
 			}
-			ServiceTemplateId = ServiceTemplateDataSet.Update(this.ToDataRow());
+			int newId = ServiceTemplateDataSet.Update(this.ToDataRow());
+			if (newId != 0)
+				ServiceTemplateId = newId;
 			return this.ServiceTemplateId;
 		}
 		

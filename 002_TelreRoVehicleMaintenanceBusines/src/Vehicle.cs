@@ -225,7 +225,6 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
                 if (vehicleServiceSchedules == null)
                 {
                     vehicleServiceSchedules = new ReminderCollection(true);
-                    vehicleServiceSchedules.LoadAll();
                 }
                 vehicleServiceSchedules.Filter = "VEHICLE_ID = " + this.VEHICLEID;
                 return vehicleServiceSchedules;

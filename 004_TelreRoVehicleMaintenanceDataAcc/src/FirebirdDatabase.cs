@@ -199,8 +199,9 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			return true;
 		}
 		/// <summary>
-		/// The database is shut down first and always brought back online, even when the restore
-		/// fails. A gfix failure in either step throws an ApplicationException.
+		/// The database is shut down first. gbak leaves a restored database online; when the restore
+		/// fails, the database is brought back online. A gfix failure in either step throws an
+		/// ApplicationException.
 		/// </summary>
 		private bool restoreserver(string fromFileName, string toDatabase)
 		{
@@ -218,7 +219,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			}
 			finally
 			{
-				BringDatabaseOnline();
+				if (!restoreon)
+					BringDatabaseOnline();
 			}
 		}
 
@@ -235,11 +237,11 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				// restore.
 				executeGbak(arguments, false, true);
 				// The archive is first restored into a scratch file to test it, and only then
-				// replaces the live database with gbak -r.
+				// replaces the live database with gbak -rep.
 				bool restoreon = restoreviaservicemanager(fromFileName, tempDB);
 				if (restoreon)
 				{
-					arguments = "-c -r -v -user SYSDBA -password masterkey \"" + fromFileName + "\" \"" + machineName + ":" + databaseName + "\"";
+					arguments = "-c -rep -v -user SYSDBA -password masterkey \"" + fromFileName + "\" \"" + machineName + ":" + databaseName + "\"";
 					return executeGbak(arguments, true, true);
 				}
 				else

@@ -61,6 +61,22 @@ namespace VehicleManager.Tests
 		}
 
 		[Fact]
+		public void RestoreReplacesTheServerDatabaseWithTheBackupAndLeavesItOnline()
+		{
+			NewAliasDatabase();
+			string backup = Path.Combine(Path.GetTempPath(), "vmtest-" + Guid.NewGuid().ToString("N") + ".fbk");
+			new FirebirdDatabase().Backup(backup);
+			DataRow row = new VendorDataSet().Tables[0].NewRow();
+			row["COMPANYNAME"] = "After the backup";
+			VendorDataSet.Update(row);
+
+			Assert.True(new FirebirdDatabase().Restore(backup));
+			Assert.Equal(0, new VendorDataSet().Tables[0].Rows.Count);
+			Assert.Equal(0, Convert.ToInt32(HostDatabase.Scalar("SELECT MON$SHUTDOWN_MODE FROM MON$DATABASE")));
+			File.Delete(backup);
+		}
+
+		[Fact]
 		public void OfflineAndOnlineDoNothingEmbeddedAndGfixAndGbakFailOnAnUnknownHost()
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "vmtest-" + Guid.NewGuid().ToString("N"));

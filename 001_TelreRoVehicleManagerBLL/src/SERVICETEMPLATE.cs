@@ -4,12 +4,13 @@ using TelreRo.VehicleManager.DAL;
 namespace TelreRo.VehicleManager.BLL
 {
     /// <summary>
-    /// Service template entity with no connection string set here.
+    /// Service template entity on the shared connection string.
     /// </summary>
     public class SERVICETEMPLATE : _SERVICETEMPLATE
     {
         public SERVICETEMPLATE()
         {
+            this.ConnectionString = VehicleMaintenanceDataAccessBase.ConnectionString;
         }
     }
 }

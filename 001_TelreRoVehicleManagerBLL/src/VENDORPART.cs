@@ -4,12 +4,13 @@ using TelreRo.VehicleManager.DAL;
 namespace TelreRo.VehicleManager.BLL
 {
     /// <summary>
-    /// Vendor-part link entity with no connection string set here.
+    /// Vendor-part link entity on the shared connection string.
     /// </summary>
     public class VENDORPART : _VENDORPART
     {
         public VENDORPART()
         {
+            this.ConnectionString = VehicleMaintenanceDataAccessBase.ConnectionString;
         }
     }
 }

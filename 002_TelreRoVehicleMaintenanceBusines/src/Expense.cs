@@ -49,8 +49,8 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
     {
       this.expensedataset = new ExpenseDataSet(expenseId, "EXPENSEID");
       this.expensedatarow = this.expensedataset.Tables[0].Rows[0];
-      // Only this constructor records the original quantity. Every other constructor leaves it 0,
-      // so Update treats the whole quantity as newly used.
+      // The constructors that take a stored row record its quantity, so Update takes only the
+      // difference out of stock; a new expense starts from 0.
       this.originalQuantity = Convert.ToInt32(this.expensedataset.Tables[0].Rows[0]["Quantity"]);
     }
 
@@ -67,6 +67,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
       this.expensedataset = new ExpenseDataSet(vehicle.VEHICLEID, "VEHICLEID");
       // Only the first row for the vehicle is used. Having none throws IndexOutOfRangeException.
       this.expensedatarow = this.expensedataset.Tables[0].Rows[0];
+      this.originalQuantity = this.expensedatarow.IsNull("Quantity") ? 0 : Convert.ToInt32(this.expensedatarow["Quantity"]);
     }
 
     /// <summary>
@@ -77,6 +78,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
     {
       // No dataset is held here. Dispose skips the null.
       this.expensedatarow = expenseDataRow;
+      this.originalQuantity = expenseDataRow.IsNull("Quantity") ? 0 : Convert.ToInt32(expenseDataRow["Quantity"]);
     }
 
     /// <summary>

@@ -349,13 +349,8 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
         // check if all odometers are known
         if (!float.IsNaN(this.BeginOdometer) && !float.IsNaN(this.EndOdometer) && !float.IsNaN(this.OdometerChange)) {
           // all available, check which on was last updated and recalculate that one
+          // A begin derived from End minus Change stands: End 12500 and Change 300 keep End.
           float effectivebodometer = this.BeginOdometer;
-
-          // A NaN stored begin means the begin value was only derived, and 0 stands in for it.
-          // With Change 300 the OdometerChange case sets End to 300.
-          if (float.IsNaN(this.beginodometer)) {
-            effectivebodometer = 0;
-          }
 
           // A null or unknown last field matches no case and leaves all values unchanged. Begin
           // 12000 and End 12350 give a Change of 350.

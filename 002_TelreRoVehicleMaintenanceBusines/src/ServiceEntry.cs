@@ -277,6 +277,8 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 			//copy the odometer reading to completion odo, this is the odometer reading at the time of completion
 			this.CompletionOdometerReading = this.OdometerReading;
 
+			//the data set inserts every row that is not Modified, so a saved entry is marked Modified
+			if (serviceentrydatarow.RowState == DataRowState.Unchanged) serviceentrydatarow.SetModified();
 			//call the static Update method that can handle update and insert operations
 			int iSEiReturn = ServiceEntryDataSet.Update(this.ToDataRow());
 			//DataRows created in BusinessLogic return 0 (default for int), so if a value came back
@@ -284,9 +286,11 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 			//call does an update instead of another insert
 			if (iSEiReturn != 0)
 			{
-				// After an insert the new id is written into the row, so a second Update saves
-				// over the same record and does not insert again.
+				// After an insert the new id is written into the row, and a new row joins its
+				// table, so a second Update saves over the same record and does not insert again.
 				serviceentrydatarow["ServiceId"] = iSEiReturn;
+				if (serviceentrydatarow.RowState == DataRowState.Detached) serviceentrydatarow.Table.Rows.Add(serviceentrydatarow);
+				serviceentrydatarow.AcceptChanges();
 			}
 
 			//Update the corresponding service schedule based on this new

@@ -38,10 +38,10 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
         public ServiceEntryCollection(int serviceItemId)
         {
             this.SortObjectType = typeof(ServiceEntry);
-            // Loads only rows whose SERVICEID matches the given service item id.
-            serviceentrydataset = new ServiceEntryDataSet(serviceItemId, "SERVICEID");
+            // Loads every completed service and keeps those of the given service item.
+            serviceentrydataset = new ServiceEntryDataSet(true);
 
-            DataRow[] rows = serviceentrydataset.Tables[0].Select("", "CompletionDate");
+            DataRow[] rows = serviceentrydataset.Tables[0].Select("SERVICEITEM_ID = " + serviceItemId, "CompletionDate");
             foreach (DataRow row in rows)
             {
                 Add(new ServiceEntry(row));

@@ -125,6 +125,21 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 			}
 			set { serviceitemdatarow["FrequencyOdometer"]=value; }
 		}
+
+		/// <summary>
+		/// Service Item attribute: VendorId, 0 when the item has no vendor
+		/// </summary>
+		public int VendorId
+		{
+			get 
+			{ 
+				if (serviceitemdatarow["Vendor_ID"].ToString().Length==0)
+					return 0;
+				else 
+					return Convert.ToInt32(serviceitemdatarow["Vendor_ID"].ToString(), System.Globalization.CultureInfo.CurrentCulture); 
+			}
+			set { serviceitemdatarow["Vendor_ID"]=value; }
+		}
 		#endregion
 
 		/// <summary>
@@ -155,14 +170,18 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 				}
 			}
 
+			//the data set inserts every row that is not Modified, so a saved item is marked Modified
+			if (serviceitemdatarow.RowState == DataRowState.Unchanged) serviceitemdatarow.SetModified();
 			//call the static Update method that can handle update and insert operations
 			int iServiceiReturn = ServiceItemDataSet.Update(this.ToDataRow());
 			//DataRows created in BusinessLogic return 0 (default for int), so if a value came back
-			//set our contained dataset's Updated value back into to DataRow so the next Update()
-			//call does an update instead of another insert
+			//set our contained dataset's Updated value back into to DataRow, and let a new row join
+			//its table, so the next Update() call does an update instead of another insert
 			if (iServiceiReturn != 0)
 			{
 				this.ServiceItemId = iServiceiReturn;
+				if (serviceitemdatarow.RowState == DataRowState.Detached) serviceitemdatarow.Table.Rows.Add(serviceitemdatarow);
+				serviceitemdatarow.AcceptChanges();
 			}
 
 			// This returns the item's id, not the raw result, so a plain update still returns the

@@ -272,12 +272,16 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic {
 				}
 			}
 			// The returned id is stored back into the row, and the completion date is reread from
-			// the saved record.
+			// the saved record. The data set inserts every row that is not Modified, so a saved
+			// schedule is marked Modified, and a new one joins its table once inserted.
+			if (servicescheduledatarow.RowState == DataRowState.Unchanged) servicescheduledatarow.SetModified();
 			sid = ServiceScheduleDataSet.Update(ToDataRow());
 			DataSet newserviceDataset = new ServiceScheduleDataSet(sid, "SERVICESCHEDULEID");
 			int count = newserviceDataset.Tables[0].Rows.Count;
 			if (count > 0 && newserviceDataset.Tables[0].Rows[0]["COMPLETIONDATE"] != null) {
 				servicescheduledatarow["ServiceScheduleId"] = sid;
+				if (servicescheduledatarow.RowState == DataRowState.Detached) servicescheduledatarow.Table.Rows.Add(servicescheduledatarow);
+				servicescheduledatarow.AcceptChanges();
 				string newCompletionDate = newserviceDataset.Tables[0].Rows[0]["COMPLETIONDATE"].ToString();
 				if (newCompletionDate.Length > 0) {
 					servicescheduledatarow["CompletionDate"] = Convert.ToDateTime(newCompletionDate, System.Globalization.CultureInfo.CurrentCulture);

@@ -56,6 +56,24 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		}
 
 		/// <summary>
+		/// A template without a vendor reads as 0.
+		/// </summary>
+		public int VendorId
+		{
+			get
+			{
+				if (this.servicetemplatedatarow["Vendor_ID"].ToString().Length > 0)
+					return Convert.ToInt32(this.servicetemplatedatarow["Vendor_ID"].ToString(),CultureInfo.CurrentCulture);
+				else 
+					return 0;
+			}
+			set
+			{
+				this.servicetemplatedatarow["Vendor_ID"] = value;
+			}
+		}
+
+		/// <summary>
 		/// Reloads items from the data store on every read. Callers should dispose each collection
 		/// they get.
 		/// </summary>
@@ -83,9 +101,16 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 					temp[col.ColumnName] = this.servicetemplatedatarow[col.ColumnName];
 				}
 			}
+			// The data set inserts every row that is not Modified, so a saved template is marked
+			// Modified, and a new one joins its table once inserted.
+			if (this.servicetemplatedatarow.RowState == DataRowState.Unchanged) this.servicetemplatedatarow.SetModified();
 			int newId = ServiceTemplateDataSet.Update(this.ToDataRow());
 			if (newId != 0)
+			{
 				ServiceTemplateId = newId;
+				if (this.servicetemplatedatarow.RowState == DataRowState.Detached) this.servicetemplatedatarow.Table.Rows.Add(this.servicetemplatedatarow);
+				this.servicetemplatedatarow.AcceptChanges();
+			}
 			return this.ServiceTemplateId;
 		}
 		

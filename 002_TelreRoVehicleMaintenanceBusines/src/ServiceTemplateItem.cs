@@ -151,6 +151,8 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 				}
 			}
 
+			//the data set inserts every row that is not Modified, so a saved item is marked Modified
+			if (servicetemplateitemdatarow.RowState == DataRowState.Unchanged) servicetemplateitemdatarow.SetModified();
 			//call the static Update method that can handle update and insert operations
 			int iServiceTemplateItemReturn = ServiceTemplateItemsDataSet.Update(this.ToDataRow());
 			//DataRows created in BusinessLogic return 0 (default for int), so if a value came back
@@ -158,9 +160,11 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 			//call does an update instead of another insert
 			if (iServiceTemplateItemReturn != 0)
 			{
-				// Writing the returned id back makes a second Update save over the same record and
-				// not insert a duplicate.
+				// Writing the returned id back, with a new row joining its table, makes a second
+				// Update save over the same record and not insert a duplicate.
 				this.ServiceTemplateItemId = iServiceTemplateItemReturn;
+				if (servicetemplateitemdatarow.RowState == DataRowState.Detached) servicetemplateitemdatarow.Table.Rows.Add(servicetemplateitemdatarow);
+				servicetemplateitemdatarow.AcceptChanges();
 			}
 
 			// The value from the data layer is returned as it came, so a plain update can return 0

@@ -6,18 +6,14 @@ using TelreRo.VehicleMaintenance.DataAccess;
 namespace TelreRo.VehicleMaintenance.BusinessLogic
 {
 	/// <summary>
-	/// Wraps one unit row. The default volume and odometer units are cached statically and start as
-	/// "Gallons" and "Miles".
+	/// Wraps one unit row. The default volume and odometer units are cached statically and are
+	/// loaded from the data store on first use.
 	/// </summary>
 	public class UnitOfMeasure : IDisposable
 	{
 		private UnitOfMeasureDataSet unitofmeasuredataset;
-		/// <summary>
-		/// These static initializers query the data store the first time the type is used. They
-		/// throw if those rows are missing.
-		/// </summary>
-		private static UnitOfMeasure defaultvolumeunit = new UnitOfMeasure("Volume","Gallons");
-		private static UnitOfMeasure defaultodometerunit = new UnitOfMeasure("Odometer","Miles");
+		private static UnitOfMeasure defaultvolumeunit;
+		private static UnitOfMeasure defaultodometerunit;
 		private DataRow unitofmeasuredatarow;
 
 		public UnitOfMeasure()

@@ -74,6 +74,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				// FREQUENCYODOMETER is sent in its string form, so a DBNull value goes as an empty
 				// string rather than a null.
 				dbCommandWrapper.AddInParameter("@IN_FREQUENCYODOMETER", DbType.String, updatedDataRow["FREQUENCYODOMETER"].ToString());
+				dbCommandWrapper.AddInParameter("@IN_VENDOR_ID", DbType.Int32, updatedDataRow["VENDOR_ID"]);
 				
 				database.ExecuteNonQuery(dbCommandWrapper);
 				
@@ -88,6 +89,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                 dbCommandWrapper.AddInParameter("@IN_DESCRIPTION", DbType.String, updatedDataRow["DESCRIPTION"]);
                 dbCommandWrapper.AddInParameter("@IN_FREQUENCYTIME", DbType.String, updatedDataRow["FREQUENCYTIME"]);
                 dbCommandWrapper.AddInParameter("@IN_FREQUENCYODOMETER", DbType.String, updatedDataRow["FREQUENCYODOMETER"].ToString());
+                dbCommandWrapper.AddInParameter("@IN_VENDOR_ID", DbType.Int32, updatedDataRow["VENDOR_ID"]);
 			    dbCommandWrapper.AddOutParameter(("@SERVICEITEMID"), DbType.Int32, 8);
 			    database.ExecuteNonQuery(dbCommandWrapper);
 			    

@@ -80,6 +80,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                 // Service Template ID is the key
                 update.AddInParameter("@IN_SERVICETEMPLATEID", DbType.Int32, updatedDataRow["SERVICETEMPLATEID"]);
                 update.AddInParameter("@IN_TEMPLATENAME", DbType.String, updatedDataRow["TEMPLATENAME"]);               
+                update.AddInParameter("@IN_VENDOR_ID", DbType.Int32, updatedDataRow["VENDOR_ID"]);
                 VehicleMaintenanceDataAccessBase.database.ExecuteNonQuery(update);
                 return 0;
             }
@@ -89,6 +90,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                     VehicleMaintenanceDataAccessBase.database.GetStoredProcCommandWrapper("SERVICETEMPLATE_INS");
 
                 insert.AddInParameter("@IN_TEMPLATENAME", DbType.String, updatedDataRow["TEMPLATENAME"]);              
+                insert.AddInParameter("@IN_VENDOR_ID", DbType.Int32, updatedDataRow["VENDOR_ID"]);
                 // The new key comes back through this output parameter and is read after the
                 // procedure runs.
                 insert.AddOutParameter("@SERVICETEMPLATEID", DbType.Int32, 8);

@@ -357,9 +357,9 @@ namespace MyGeneration.dOOdads
 		protected string Getstring(string columnName) { return row.IsNull(columnName) ? string.Empty : Convert.ToString(row[columnName]); }
 
 		/// <summary>
-		/// "" and null are stored as a database null.
+		/// null is stored as a database null, "" as it is given.
 		/// </summary>
-		protected void Setstring(string columnName, string value) { row[columnName] = string.IsNullOrEmpty(value) ? (object)DBNull.Value : value; }
+		protected void Setstring(string columnName, string value) { row[columnName] = value == null ? (object)DBNull.Value : value; }
 		protected string GetstringAsString(string columnName) { return row[columnName].ToString(); }
 		protected string SetstringAsString(string columnName, string value) { return value; }
 

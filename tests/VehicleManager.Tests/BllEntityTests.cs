@@ -127,6 +127,7 @@ namespace VehicleManager.Tests
 				int bob = p.PERSONNELID;
 				p.EMPLOYMENTSTATUS = "Inactive";
 				p.Save();
+				Assert.IsType<DateTime>(HostDatabase.Scalar("SELECT DATECREATED FROM PERSONNEL WHERE PERSONNELID = " + bob));
 				p.EMPLOYMENTSTATUS = "Active";
 				p.Save();
 				p.EMPLOYMENTSTATUS = "Inactive";

@@ -84,6 +84,8 @@ namespace VehicleManager.Tests
 			Assert.Throws<DuplicatePartNameAndNumberException>(() => AddPart("Filter", "A1").Save());
 			Assert.Throws<DuplicatePartNumberException>(() => AddPart("Pump", "A1").Save());
 			Assert.Throws<MissingPartNameException>(() => AddPart("", "B2").Save());
+			AddPart("Gasket", "").Save();
+			Assert.Throws<DuplicatePartNameAndNumberException>(() => AddPart("Gasket", "").Save());
 
 			PART p = AddPart("Filter", "A1");
 			p.ThrowErrorOnDuplicatePartNameAndNumber = false;
@@ -107,7 +109,7 @@ namespace VehicleManager.Tests
 			p.PARTNAME = "";
 			p.PARTNUMBER = "D4";
 			Assert.Throws<MissingPartNameException>(() => p.Save());
-			Assert.Equal(4, Convert.ToInt32(HostDatabase.Scalar("SELECT COUNT(*) FROM PART")));
+			Assert.Equal(5, Convert.ToInt32(HostDatabase.Scalar("SELECT COUNT(*) FROM PART")));
 		}
 	}
 }

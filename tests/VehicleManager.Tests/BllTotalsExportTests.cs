@@ -145,6 +145,22 @@ namespace VehicleManager.Tests
 			Assert.Equal("Synthetic oil", service.NOTES);
 			item.LoadByPrimaryKey(item.SERVICEITEMID);
 			Assert.Equal("Oil change", item.DESCRIPTION);
+
+			SERVICETEMPLATE template = new SERVICETEMPLATE();
+			template.AddNew();
+			template.TEMPLATENAME = "Basic";
+			template.Save();
+			VENDORPART link = new VENDORPART();
+			link.AddNew();
+			link.VENDOR_ID = 1;
+			link.PART_ID = 2;
+			link.Save();
+			template = new SERVICETEMPLATE();
+			Assert.True(template.LoadAll());
+			Assert.Equal("Basic", template.TEMPLATENAME);
+			link = new VENDORPART();
+			Assert.True(link.LoadAll());
+			Assert.Equal(2, link.PART_ID);
 		}
 
 		[Fact]

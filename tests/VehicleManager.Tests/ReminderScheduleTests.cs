@@ -37,8 +37,20 @@ namespace VehicleManager.Tests
 			HostDatabase.Open();
 			Vehicle v = ServiceJobTests.AddVehicle(1000);
 			int item = ServiceJobTests.AddServiceItem("Tires");
-			int id = ServiceJobTests.AddSchedule(v, item, "every 6 Months", 5000, DateTime.Today, 1000);
-			ServiceSchedule ss = new ServiceSchedule(id);
+			ServiceSchedule ss = new ServiceSchedule();
+			ss.VehicleId = v.VEHICLEID;
+			ss.ServiceItemId = item;
+			ss.CalendarFrequency = "every 6 Months";
+			ss.OdometerFrequency = 5000;
+			ss.NextDueDate = DateTime.Today;
+			ss.NextDueOdometer = 900;
+			int id = ss.Update();
+			// A second save of the new schedule updates the row it inserted.
+			ss.NextDueOdometer = 1000;
+			Assert.Equal(0, ss.Update());
+			Assert.Equal(1000L, Column("NEXTDUEODOMETER", id));
+			Assert.Equal(1L, HostDatabase.Scalar("SELECT COUNT(*) FROM SERVICESCHEDULE"));
+			ss = new ServiceSchedule(id);
 			ss.Complete(new DateTime(2024, 1, 15), 12000);
 			Assert.Equal(new DateTime(2024, 7, 15), Column("NEXTDUEDATE", id));
 			Assert.Equal(17000L, Column("NEXTDUEODOMETER", id));

@@ -111,6 +111,12 @@ namespace VehicleManager.Tests
 			log.Recalculate();
 			Assert.Equal(250f, log.OdometerChange);
 			log = new FuelLog();
+			log.EndOdometer = 12500;
+			log.OdometerChange = 300;
+			log.Recalculate();
+			Assert.Equal(12500f, log.EndOdometer);
+			Assert.Equal(12200f, log.BeginOdometer);
+			log = new FuelLog();
 			log.BeginOdometer = 1000;
 			log.OdometerChange = 400;
 			log.Recalculate();
@@ -153,6 +159,8 @@ namespace VehicleManager.Tests
 			se.CompletionDate = new DateTime(2024, 3, 1);
 			se.OdometerReading = 4200;
 			int id = se.Update();
+			// A second save of the new entry updates the row it inserted.
+			Assert.Equal(0, se.Update());
 			AddExpense(id, ExpenseType.Labor, 2, 40, 0);
 			AddExpense(id, ExpenseType.Parts, 3, 12.5, partId);
 			AddExpense(id, ExpenseType.Tax, 1, 5, 0);
@@ -166,6 +174,14 @@ namespace VehicleManager.Tests
 			string due = "SELECT NEXTDUEDATE FROM SERVICESCHEDULE WHERE SERVICESCHEDULEID = " + schedule;
 			Assert.Equal(new DateTime(2024, 6, 1), HostDatabase.Scalar(due));
 			Assert.Equal(9200L, HostDatabase.Scalar("SELECT NEXTDUEODOMETER FROM SERVICESCHEDULE WHERE SERVICESCHEDULEID = " + schedule));
+			// A parts expense edited from the service's list takes only the difference out of stock.
+			foreach (Expense e in loaded.Expenses)
+				if (e.ExpenseType == ExpenseType.Parts)
+				{
+					e.Quantity = 4;
+					e.Update();
+				}
+			Assert.Equal(6, new Part(partId).Quantity);
 
 			// An older service does not complete the schedule again.
 			se = new ServiceEntry();
@@ -181,18 +197,31 @@ namespace VehicleManager.Tests
 			se.ServiceItemId = item;
 			se.CompletionDate = DateTime.Today;
 			se.Update();
-			Assert.Equal(3, new ServiceEntryCollection(true).Count);
+			se = new ServiceEntry();
+			se.VehicleId = v.VEHICLEID;
+			se.ServiceItemId = AddServiceItem("Brakes");
+			se.CompletionDate = new DateTime(2024, 5, 1);
+			se.Update();
+			Assert.Equal(4, new ServiceEntryCollection(true).Count);
 			ServiceEntryCollection ofVehicle = new ServiceEntryCollection(v);
-			Assert.Equal(2, ofVehicle.Count);
+			Assert.Equal(3, ofVehicle.Count);
 			Assert.Equal(id, ofVehicle[1].ServiceEntryId);
 			Assert.Equal("Oil change", ofVehicle[1].Description);
+			ServiceEntryCollection ofItem = new ServiceEntryCollection(item);
+			Assert.Equal(3, ofItem.Count);
+			Assert.Equal(new DateTime(2023, 3, 1), ofItem[0].CompletionDate);
 		}
 
 		[Fact]
 		public void ServiceItemsAreSavedChangedAndRemovedAndListedForTheirVendor()
 		{
 			HostDatabase.Open();
-			int id = AddServiceItem("Oil change");
+			ServiceItem si = new ServiceItem();
+			si.Description = "Oil change";
+			int id = si.Update();
+			// A second save of the new item updates the row it inserted.
+			si.ServiceType = "Maintenance";
+			Assert.Equal(id, si.Update());
 			ServiceItem loaded = new ServiceItem(id);
 			Assert.Equal("3000", loaded.FrequencyOdometer);
 			loaded.Description = "Oil and filter";
@@ -207,9 +236,11 @@ namespace VehicleManager.Tests
 			int template = t.Update();
 			AddServiceItem("Tires");
 			Assert.Empty(new ServiceItemCollection(vendor));
-			// No writer sets the vendor of an item or template, so it is set past the code.
-			HostDatabase.Scalar("UPDATE SERVICEITEM SET VENDOR_ID = " + vendor.VendorId + " WHERE SERVICEITEMID = " + id);
-			HostDatabase.Scalar("UPDATE SERVICETEMPLATE SET VENDOR_ID = " + vendor.VendorId);
+			// The template was saved new above: this second save updates it.
+			loaded.VendorId = vendor.VendorId;
+			loaded.Update();
+			t.VendorId = vendor.VendorId;
+			t.Update();
 			Assert.Equal(id, ((ServiceItem)Assert.Single(new ServiceItemCollection(vendor))).ServiceItemId);
 			Assert.Equal(template, ((ServiceTemplate)Assert.Single(new ServiceTemplateCollection(vendor))).ServiceTemplateId);
 
@@ -231,6 +262,7 @@ namespace VehicleManager.Tests
 			item.ServiceItemId = oil;
 			item.FrequencyTime = "Monthly";
 			int itemId = item.Update();
+			item.Update();
 
 			ServiceTemplate edited = new ServiceTemplate(id);
 			edited.TemplateName = "Basic plan";

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TelreRo.VehicleMaintenance.BusinessLogic;
+using TelreRo.VehicleMaintenance.DataAccess;
 using Xunit;
 
 namespace VehicleManager.Tests
@@ -19,10 +20,23 @@ namespace VehicleManager.Tests
 			return string.Join(",", names.ToArray());
 		}
 
+		/// <summary>
+		/// A newly started program on the database, in an application domain of its own.
+		/// </summary>
+		public class NewProgram : MarshalByRefObject
+		{
+			public string DefaultUnits(string dbPath)
+			{
+				VehicleMaintenanceDataAccessBase.DatabasePath = dbPath;
+				VehicleMaintenanceDataAccessBase.dbType = DatabaseType.FirebirdEmbedded;
+				return UnitOfMeasure.DefaultVolumeUnit.Description + "," + UnitOfMeasure.DefaultOdometerUnit.Description;
+			}
+		}
+
 		[Fact]
 		public void SetAsDefaultMakesAUnitTheOnlyDefaultOfItsType()
 		{
-			HostDatabase.Open();
+			string path = HostDatabase.Open();
 			UnitOfMeasureCollection volume = new UnitOfMeasureCollection("Volume");
 			Assert.Equal("Gallons*,Liters", Describe(volume));
 			Assert.Equal("Kilometers,Miles*", Describe(new UnitOfMeasureCollection("Odometer")));
@@ -38,6 +52,17 @@ namespace VehicleManager.Tests
 			UnitOfMeasure.RefreshDefaultUnits();
 			Assert.Equal("Kilometers", UnitOfMeasure.DefaultOdometerUnit.Description);
 			Assert.Equal("Liters", UnitOfMeasure.DefaultVolumeUnit.Description);
+
+			AppDomain domain = AppDomain.CreateDomain("restart", null, AppDomain.CurrentDomain.SetupInformation);
+			try
+			{
+				NewProgram program = (NewProgram)domain.CreateInstanceAndUnwrap(typeof(NewProgram).Assembly.FullName, typeof(NewProgram).FullName);
+				Assert.Equal("Liters,Kilometers", program.DefaultUnits(path));
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+			}
 		}
 	}
 }

@@ -117,11 +117,15 @@ namespace TelreRo.VehicleManager.BLL
 
 
         /// <summary>
-        /// Runs the delete stored procedure directly, without the read-only check done in Save, and
+        /// Runs the delete stored procedure directly, after the same read-only check as Save, and
         /// returns its result.
         /// </summary>
         public static int DeleteFile(int FileAttachmentID)
         {
+            if (!DatabaseSecurity.CheckAuthorizationToModify())
+            {
+                throw new AuthorizationFailedException("Cannot delete File Attachment while logged in with read-only access");
+            }
             System.Collections.Specialized.ListDictionary parameters = new System.Collections.Specialized.ListDictionary();
             parameters.Add(_FileAttachments.Parameters.FileAttachmentID, FileAttachmentID);
             FileAttachments fa = new FileAttachments();

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using FirebirdSql.Data.FirebirdClient;
 using TelreRo.VehicleMaintenance.DataAccess;
@@ -10,8 +9,7 @@ namespace VehicleManager.Tests
 {
 	/// <summary>
 	/// Backup and restore of an embedded database. Restore ends with Application.DoEvents, which needs a
-	/// display: it runs in an application domain of its own on a virtual display (Xvfb) of its own, so that
-	/// no other test gets a display on which a message box would wait.
+	/// display: it runs on one of its own (OnADisplay).
 	/// </summary>
 	public class BackupRestoreTests : IDisposable
 	{
@@ -23,40 +21,11 @@ namespace VehicleManager.Tests
 			Directory.Delete(folder, true);
 		}
 
-		public class Restorer : MarshalByRefObject
+		private static string Restore(string[] args)
 		{
-			public bool Restore(string dbPath, string fromFileName)
-			{
-				VehicleMaintenanceDataAccessBase.DatabasePath = dbPath;
-				VehicleMaintenanceDataAccessBase.dbType = DatabaseType.FirebirdEmbedded;
-				return new FirebirdDatabase(dbPath).Restore(fromFileName);
-			}
-		}
-
-		private static bool RestoreOnADisplay(string dbPath, string fromFileName)
-		{
-			ProcessStartInfo xvfbStart = new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp");
-			xvfbStart.UseShellExecute = false;
-			xvfbStart.RedirectStandardOutput = true;
-			string display = Environment.GetEnvironmentVariable("DISPLAY");
-			using (Process xvfb = Process.Start(xvfbStart))
-			{
-				Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine());
-				AppDomain domain = AppDomain.CreateDomain("restore", null, AppDomain.CurrentDomain.SetupInformation);
-				try
-				{
-					Restorer restorer = (Restorer)domain.CreateInstanceAndUnwrap(typeof(Restorer).Assembly.FullName, typeof(Restorer).FullName);
-					return restorer.Restore(dbPath, fromFileName);
-				}
-				finally
-				{
-					Environment.SetEnvironmentVariable("DISPLAY", display);
-					AppDomain.Unload(domain);
-					// A plain kill lets Xvfb remove its socket and lock file.
-					Process.Start("kill", xvfb.Id.ToString()).WaitForExit();
-					xvfb.WaitForExit();
-				}
-			}
+			VehicleMaintenanceDataAccessBase.DatabasePath = args[0];
+			VehicleMaintenanceDataAccessBase.dbType = DatabaseType.FirebirdEmbedded;
+			return new FirebirdDatabase(args[0]).Restore(args[1]).ToString();
 		}
 
 		private static void AddVendor(string name)
@@ -79,7 +48,7 @@ namespace VehicleManager.Tests
 			AddVendor("Added later");
 			FbConnection.ClearAllPools();
 
-			Assert.True(RestoreOnADisplay(dbPath, backup));
+			Assert.Equal("True", OnADisplay.Run(Restore, dbPath, backup));
 
 			DataTable vendors = new VendorDataSet().Tables[0];
 			Assert.Equal(1, vendors.Rows.Count);

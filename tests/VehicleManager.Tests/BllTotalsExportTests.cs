@@ -192,6 +192,36 @@ namespace VehicleManager.Tests
 			Assert.Equal("/srv/pictures/car.jpg", HostDatabase.Scalar("SELECT LIST(FILENAME) FROM FILEATTACHMENTS"));
 		}
 
+		private static string DeleteFileReadOnly(string[] args)
+		{
+			VehicleMaintenanceDataAccessBase.DatabasePath = args[0];
+			VehicleMaintenanceDataAccessBase.dbType = DatabaseType.FirebirdEmbedded;
+			new VendorDataSet();
+			DatabaseSecurity.Mode = SecurityMode.ReadOnly;
+			try
+			{
+				FileAttachments.DeleteFile(Convert.ToInt32(args[1]));
+				return "deleted";
+			}
+			catch (AuthorizationFailedException)
+			{
+				return "refused";
+			}
+		}
+
+		[Fact]
+		public void InReadOnlyModeDeleteFileAsksForThePasswordAndRefusedKeepsTheAttachment()
+		{
+			string path = HostDatabase.Open();
+			FileAttachments files = new FileAttachments();
+			files.AddNew();
+			files.FileName = "/srv/docs/invoice.pdf";
+			files.Save();
+
+			Assert.Equal("refused[Read-Only Mode]", OnADisplay.Run(DeleteFileReadOnly, path, files.DefaultView[0]["FileAttachmentID"].ToString()));
+			Assert.Equal(1, Convert.ToInt32(HostDatabase.Scalar("SELECT COUNT(*) FROM FILEATTACHMENTS")));
+		}
+
 		[Fact]
 		public void ANewLogRowIsStampedAndSaves()
 		{

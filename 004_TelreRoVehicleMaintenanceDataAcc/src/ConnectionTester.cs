@@ -26,11 +26,11 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                 {
                     // For server connections the path is the host, opened with the VehicleManager
                     // alias; otherwise it is opened as an embedded database file.
-                    database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "VehicleManager", "SYSDBA", "masterkey", DBProviderType.Firebird);
+                    database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "VehicleManager", VehicleMaintenanceDataAccessBase.DatabaseUser, VehicleMaintenanceDataAccessBase.DatabasePassword, DBProviderType.Firebird);
                 }
                 else
                 {
-                    database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "3", "SYSDBA", "masterkey", "1", DBProviderType.Firebird);
+                    database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "3", VehicleMaintenanceDataAccessBase.DatabaseUser, VehicleMaintenanceDataAccessBase.DatabasePassword, "1", DBProviderType.Firebird);
                 }
 
                 database.GetConnection().Open();
@@ -59,11 +59,11 @@ namespace TelreRo.VehicleMaintenance.DataAccess
             {
                 if (dbType == DatabaseType.FirebirdServer)
                 {
-                    database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "VehicleManager", "SYSDBA", "masterkey", DBProviderType.Firebird);
+                    database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "VehicleManager", VehicleMaintenanceDataAccessBase.DatabaseUser, VehicleMaintenanceDataAccessBase.DatabasePassword, DBProviderType.Firebird);
                 }
                 else
                 {
-                    database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "3", "SYSDBA", "masterkey", "1", DBProviderType.Firebird);
+                    database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "3", VehicleMaintenanceDataAccessBase.DatabaseUser, VehicleMaintenanceDataAccessBase.DatabasePassword, "1", DBProviderType.Firebird);
                 }
 
                 // The query proves that the SCHEMAVERSION table exists and can be read, not just

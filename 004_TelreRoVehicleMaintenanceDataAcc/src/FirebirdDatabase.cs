@@ -50,8 +50,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			// ServerType 1 selects embedded Firebird, so DatabasePath must be a local file path.
 			fbcsb.ServerType = FbServerType.Embedded;
 			fbcsb.Database = DatabasePath;
-			fbcsb.UserID = "SYSDBA";
-			fbcsb.Password = "masterkey";
+			fbcsb.UserID = VehicleMaintenanceDataAccessBase.DatabaseUser;
+			fbcsb.Password = VehicleMaintenanceDataAccessBase.DatabasePassword;
 			
 			try
 			{
@@ -83,8 +83,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			FbConnectionStringBuilder fbcsb = new FbConnectionStringBuilder();
 			fbcsb.ServerType = FbServerType.Embedded;
 			fbcsb.Database = DatabasePath;
-			fbcsb.UserID = "SYSDBA";
-			fbcsb.Password = "masterkey";
+			fbcsb.UserID = VehicleMaintenanceDataAccessBase.DatabaseUser;
+			fbcsb.Password = VehicleMaintenanceDataAccessBase.DatabasePassword;
 			
 			try
 			{
@@ -118,8 +118,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				fbcsb.DataSource = VehicleMaintenanceDataAccessBase.DatabasePath;
 				fbcsb.Database = "VehicleManager";
 			}
-			fbcsb.UserID = "SYSDBA";
-			fbcsb.Password = "masterkey";
+			fbcsb.UserID = VehicleMaintenanceDataAccessBase.DatabaseUser;
+			fbcsb.Password = VehicleMaintenanceDataAccessBase.DatabasePassword;
 
 			// Configure parameters for the backup operation
 			FbBackup backupSvc = new FbBackup();
@@ -160,8 +160,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			VehicleMaintenanceDataAccessBase.DatabasePath = restoreFile;
 			fbcsb.Database = restoreFile;
 			fbcsb.ServerType = FbServerType.Embedded;
-			fbcsb.UserID = "SYSDBA";
-			fbcsb.Password = "masterkey";
+			fbcsb.UserID = VehicleMaintenanceDataAccessBase.DatabaseUser;
+			fbcsb.Password = VehicleMaintenanceDataAccessBase.DatabasePassword;
 
 			FbCommand cmd = new FbCommand();
 			FbRestore restoreSvc = new FbRestore();
@@ -232,7 +232,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				// safety backup and for the trial restore.
 				string tempDB = tempDirectory + "\\VehicleManager\\TempDatabase.db";
 				string tempBackup = tempDirectory + "\\VehicleManager\\TempBackup.bak";
-				string arguments = "-b -v -t -user SYSDBA -password masterkey " + machineName + ":" + databaseName + " \"" + tempBackup + "\"";
+				string arguments = "-b -v -t -user " + VehicleMaintenanceDataAccessBase.DatabaseUser + " -password " + VehicleMaintenanceDataAccessBase.DatabasePassword + " " + machineName + ":" + databaseName + " \"" + tempBackup + "\"";
 				// The result of the safety backup is ignored, so a failed backup does not stop the
 				// restore.
 				executeGbak(arguments, false, true);
@@ -241,7 +241,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				bool restoreon = restoreviaservicemanager(fromFileName, tempDB);
 				if (restoreon)
 				{
-					arguments = "-c -rep -v -user SYSDBA -password masterkey \"" + fromFileName + "\" \"" + machineName + ":" + databaseName + "\"";
+					arguments = "-c -rep -v -user " + VehicleMaintenanceDataAccessBase.DatabaseUser + " -password " + VehicleMaintenanceDataAccessBase.DatabasePassword + " \"" + fromFileName + "\" \"" + machineName + ":" + databaseName + "\"";
 					return executeGbak(arguments, true, true);
 				}
 				else
@@ -268,19 +268,21 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				{
 					FbConnection.ClearAllPools();
 				}
-				Process backupProcess = new Process();
-				backupProcess.StartInfo.UseShellExecute = false;
-				backupProcess.StartInfo.Arguments = arguments;
-				// gbak.exe is expected to be in the application's startup folder.
-				backupProcess.StartInfo.FileName = Application.StartupPath + "\\gbak.exe";
-				backupProcess.StartInfo.CreateNoWindow = true;
-				backupProcess.Start();
-				backupProcess.WaitForExit();
-				if (backupProcess.ExitCode > 0)
+				using (Process backupProcess = new Process())
 				{
-					return false;
+					backupProcess.StartInfo.UseShellExecute = false;
+					backupProcess.StartInfo.Arguments = arguments;
+					// gbak.exe is expected to be in the application's startup folder.
+					backupProcess.StartInfo.FileName = Application.StartupPath + "\\gbak.exe";
+					backupProcess.StartInfo.CreateNoWindow = true;
+					backupProcess.Start();
+					backupProcess.WaitForExit();
+					if (backupProcess.ExitCode > 0)
+					{
+						return false;
+					}
+					return true;
 				}
-				return true;
 			}
 			catch
 			{
@@ -299,8 +301,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			// written locally.
 			fbcsb.DataSource = VehicleMaintenanceDataAccessBase.DatabasePath;
 			fbcsb.Database = toDatabase;
-			fbcsb.UserID = "SYSDBA";
-			fbcsb.Password = "masterkey";
+			fbcsb.UserID = VehicleMaintenanceDataAccessBase.DatabaseUser;
+			fbcsb.Password = VehicleMaintenanceDataAccessBase.DatabasePassword;
 			
 			// Configure parameters for the restore operation 
 			FbCommand cmd = new FbCommand();
@@ -340,7 +342,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			FbCommand fbcmd;
 			
 			// Get a connection
-			FbConnection fbcon = new FbConnection("Database=" + DatabasePath + ";ServerType=1;User=SYSDBA;Password=masterkey");
+			FbConnection fbcon = new FbConnection("Database=" + DatabasePath + ";ServerType=1;User=" + VehicleMaintenanceDataAccessBase.DatabaseUser + ";Password=" + VehicleMaintenanceDataAccessBase.DatabasePassword);
 			
 			// Open database
 			fbcon.Open();
@@ -349,12 +351,12 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			fbcmd = new FbCommand();
 			fbcmd.Connection = fbcon;
 			
-			// Parse a create table script
-			FbScript script = FbScript.LoadFromFile(dbScriptPath);
-			script.Parse();
-
 			try
 			{
+				// Parse a create table script
+				FbScript script = FbScript.LoadFromFile(dbScriptPath);
+				script.Parse();
+
 				// Add tables to the newly created database
 				foreach (string cmd in script.Results.ConvertAll(s => s.Text))
 				{
@@ -386,20 +388,20 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			FbCommand fbcmd;
 			
 			// Get a connection
-			FbConnection fbcon = new FbConnection("Database=" + DatabasePath + ";ServerType=1;User=SYSDBA;Password=masterkey");
+			FbConnection fbcon = new FbConnection("Database=" + DatabasePath + ";ServerType=1;User=" + VehicleMaintenanceDataAccessBase.DatabaseUser + ";Password=" + VehicleMaintenanceDataAccessBase.DatabasePassword);
 			
 			// Open database
 			fbcon.Open();
 						
-			// Parse a create table script
-			FbScript script = new FbScript(dbScript.ReadToEnd());
-			script.Parse();
-
 			// Create a command
 			fbcmd = new FbCommand();
 			fbcmd.Connection = fbcon;
 			try
 			{
+				// Parse a create table script
+				FbScript script = new FbScript(dbScript.ReadToEnd());
+				script.Parse();
+
 				// Add tables to the newly created database
 				foreach (string cmd in script.Results.ConvertAll(s => s.Text))
 				{
@@ -439,6 +441,10 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			{
 				throw new ApplicationException("gfix failed. Exit code: " + backupProcess.ExitCode.ToString());
 			}
+			finally
+			{
+				backupProcess.Dispose();
+			}
 		}
 		/// <summary>
 		/// "-shut -force 0" disconnects all attachments at once. In embedded mode nothing is done
@@ -450,7 +456,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			{
 				string databaseName = "VehicleManager";
 				string databaseMachine = VehicleMaintenanceDataAccessBase.DatabasePath;
-				return executeGfix("-shut -force 0 -user SYSDBA -password masterkey " + databaseMachine + ":" + databaseName);
+				return executeGfix("-shut -force 0 -user " + VehicleMaintenanceDataAccessBase.DatabaseUser + " -password " + VehicleMaintenanceDataAccessBase.DatabasePassword + " " + databaseMachine + ":" + databaseName);
 			}
 			return true;
 		}
@@ -460,7 +466,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			{
 				string databaseName = "VehicleManager";
 				string databaseMachine = VehicleMaintenanceDataAccessBase.DatabasePath;
-				return executeGfix("-online -user SYSDBA -password masterkey " + databaseMachine + ":" + databaseName);
+				return executeGfix("-online -user " + VehicleMaintenanceDataAccessBase.DatabaseUser + " -password " + VehicleMaintenanceDataAccessBase.DatabasePassword + " " + databaseMachine + ":" + databaseName);
 			}
 			return true;
 		}

@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
@@ -22,10 +23,10 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 					// Server mode treats DatabasePath as the host and opens the alias
 					// "VehicleManager", while every other type treats DatabasePath as the file
 					// path.
-					database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "VehicleManager", "SYSDBA", "masterkey", DBProviderType.Firebird);
+					database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "VehicleManager", DatabaseUser, DatabasePassword, DBProviderType.Firebird);
 					break;
 				default :
-					database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "3", "SYSDBA", "masterkey", "1", DBProviderType.Firebird);
+					database = DynamicDatabaseFactory.CreateDatabase(DatabasePath, "3", DatabaseUser, DatabasePassword, "1", DBProviderType.Firebird);
 					break;
 			}
 		}
@@ -40,6 +41,20 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 		{
 			get { return databasetype; }
 			set { databasetype = value; }
+		}
+
+		/// <summary>
+		/// The account of every connection, backup, restore and gfix run: the DbUser and DbPassword
+		/// app settings.
+		/// </summary>
+		internal static string DatabaseUser
+		{
+			get { return ConfigurationManager.AppSettings["DbUser"]; }
+		}
+
+		internal static string DatabasePassword
+		{
+			get { return ConfigurationManager.AppSettings["DbPassword"]; }
 		}
 
 		public static string ConnectionString

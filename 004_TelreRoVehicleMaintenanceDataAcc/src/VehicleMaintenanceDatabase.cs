@@ -74,8 +74,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
         {  
             try
             {               
-                // Firebird ServerType 0 is a remote server and 1 is embedded; embedded is the
-                // default if the database type matches neither case.
+                // Firebird ServerType 0 is a remote server and 1 is embedded; any type but the
+                // server, None included, opens DatabasePath embedded.
                 int serverType = 1;
                 string server = string.Empty;
                 string dbPath = string.Empty;
@@ -93,6 +93,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                         server = TelreRo.VehicleMaintenance.DataAccess.VehicleMaintenanceDataAccessBase.DatabasePath;
                         break;
                     case DatabaseType.FirebirdEmbedded:
+                    default:
                         serverType = 1;//embedded
                         dbPath = TelreRo.VehicleMaintenance.DataAccess.VehicleMaintenanceDataAccessBase.DatabasePath;
                         server = "localhost";
@@ -100,7 +101,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                 }
 
                 connection = new FbConnection("Server=" + server + ";" + "Database=" + dbPath + ";" + "ServerType=" + serverType + ";" +
-                    "User=SYSDBA;Password=masterkey");
+                    "User=" + VehicleMaintenanceDataAccessBase.DatabaseUser + ";Password=" + VehicleMaintenanceDataAccessBase.DatabasePassword);
                                            
                 connection.Open();
                 FbCommand cmd = new FbCommand();
@@ -146,10 +147,10 @@ namespace TelreRo.VehicleMaintenance.DataAccess
             }
             catch (Exception e)
             {
-                // Errors are shown and swallowed, so the caller's catch around this call never
-                // sees a failure raised in this block.
+                // Errors are shown, then passed on to the caller, whose catch reports the failed
+                // upgrade.
                 MessageBox.Show(e.Message);
-                return;
+                throw;
             }
             finally
             {                             
@@ -264,20 +265,21 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                 DatabaseType dbType = TelreRo.VehicleMaintenance.DataAccess.VehicleMaintenanceDataAccessBase.dbType;
                 if (dbType == DatabaseType.FirebirdServer)
                 {
-                    db = DynamicDatabaseFactory.CreateDatabase(TelreRo.VehicleMaintenance.DataAccess.VehicleMaintenanceDataAccessBase.DatabasePath, "VehicleManager", "SYSDBA", "masterkey", DBProviderType.Firebird);
+                    db = DynamicDatabaseFactory.CreateDatabase(TelreRo.VehicleMaintenance.DataAccess.VehicleMaintenanceDataAccessBase.DatabasePath, "VehicleManager", VehicleMaintenanceDataAccessBase.DatabaseUser, VehicleMaintenanceDataAccessBase.DatabasePassword, DBProviderType.Firebird);
                 }
                 else
                 {
                     // The embedded form passes "3" and "1" as extra arguments to the factory, in
                     // the same shape ConnectionTester uses for embedded databases.
-                    db = DynamicDatabaseFactory.CreateDatabase(TelreRo.VehicleMaintenance.DataAccess.VehicleMaintenanceDataAccessBase.DatabasePath, "3", "SYSDBA", "masterkey", "1", DBProviderType.Firebird);
+                    db = DynamicDatabaseFactory.CreateDatabase(TelreRo.VehicleMaintenance.DataAccess.VehicleMaintenanceDataAccessBase.DatabasePath, "3", VehicleMaintenanceDataAccessBase.DatabaseUser, VehicleMaintenanceDataAccessBase.DatabasePassword, "1", DBProviderType.Firebird);
                 }
 
 
 
-                // MAX over an empty table returns DBNull, which Convert.ToInt32 turns into 0, so a
-                // database with no version rows reads as version 0.
-                databaseVersion = Convert.ToInt32(db.ExecuteScalar(CommandType.Text, cmdString));
+                // MAX over an empty table returns DBNull, so a database with no version rows reads
+                // as version 0.
+                object maxVersion = db.ExecuteScalar(CommandType.Text, cmdString);
+                databaseVersion = maxVersion == DBNull.Value ? 0 : Convert.ToInt32(maxVersion);
 
                 return databaseVersion;
             }

@@ -291,6 +291,8 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
             this.PartQuantityUpdated(part, null);
           }
         }
+        // The quantity saved now is the one a later save compares with.
+        this.originalQuantity = Convert.ToInt32(this.Quantity);
       }
 
       // Return number of updated rows

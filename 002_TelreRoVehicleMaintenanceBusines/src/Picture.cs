@@ -71,7 +71,11 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 				if (File.Exists(value))
 				{
 					this.filename = value;
-					this.VehicleImage = Image.FromFile(value);
+					Image image = Image.FromFile(value);
+					this.VehicleImage = image;
+					// A shrunk copy replaces the loaded image, which is let go so that the file is
+					// not kept open.
+					if (this.vehicleimage != image) image.Dispose();
 					if (this.ImageChanged != null)
 						this.ImageChanged(this.VehicleImage,null);
 				}

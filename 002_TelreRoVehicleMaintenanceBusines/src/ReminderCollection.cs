@@ -42,7 +42,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		#region Public Properties
 		/// <summary>
 		/// Builds a sentence from the status, e.g. "Oil change was due on 3/1/2024 for your Civic".
-		/// Odometer cases print the reminder odometer, not the due odometer.
+		/// A past-due odometer prints the due odometer, an upcoming one the reminder odometer.
 		/// </summary>
 		public string Message
 		{
@@ -64,7 +64,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 					case "PastDueOdometer":
 						message = " was ";
 						dateType = " at ";
-						currentValue = this.NEXTREMINDERODOMETER.ToString(CultureInfo.CurrentCulture);
+						currentValue = this.NEXTDUEODOMETER.ToString(CultureInfo.CurrentCulture);
 						if (currentValue.Length > 0)
 							currentValue += " ";
 						break;

@@ -194,7 +194,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 			set { 
 				// NaN is stored as 0, so a reading that could not be parsed turns into zero and
 				// not NaN in the row.
-				if (value.ToString() == "NaN")
+				if (float.IsNaN(value))
 					value = 0.0f;
 				serviceentrydatarow["OdometerReading"]=value; 
 			}

@@ -151,9 +151,9 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic {
 				if (ndo.Length > 0) {
 					return (Convert.ToInt64(ndo, System.Globalization.CultureInfo.CurrentCulture));
 				} else {
-					// An empty value gives long.MinValue, so the overdue checks against the
+					// An empty value gives long.MaxValue, so the overdue checks against the
 					// odometer cannot fire for a schedule without one.
-					return long.MinValue;
+					return long.MaxValue;
 				}
 			}
 			// Setting the due odometer also moves the reminder odometer to the same value.
@@ -318,8 +318,8 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic {
 
 		/// <summary>
 		/// Takes the named frequencies first, an empty one counting as "Monthly", then forms like
-		/// "every 3 Months"; a string with no known unit is read as months and throws unless it has
-		/// that form. With "every 2 Weeks", 1 March gives 15 March.
+		/// "every 3 Months"; a string with no known unit adds one month. With "every 2 Weeks",
+		/// 1 March gives 15 March.
 		/// </summary>
 		public static DateTime IncrementDate(DateTime dateToIncrement, string calendarFrequency) {
 			if (calendarFrequency == null) {
@@ -393,11 +393,15 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic {
 		#region Static Private
 		/// <summary>
 		/// Assumes a six-character prefix and a space before the unit: "every 10 Days" gives "10
-		/// Days", then 10. A shorter string throws.
+		/// Days", then 10. A string without the unit gives 1; a shorter one with it throws.
 		/// </summary>
 		private static long getCalendarPeriodFromCalendarFrequencyString(string frequency, string unit) {
 			// Remove the "every " header from the service schedule description string and then
 			//		remove the next portion to leave the number of days
+			// A frequency without the unit, which the unit helper reads as months, counts one month.
+			if (frequency.IndexOf(unit) < 0) {
+				return 1;
+			}
 			frequency = frequency.Substring(6, frequency.Length - 6);
 			return Convert.ToInt64(frequency.Substring(0, frequency.Length - unit.Length - 1));
 		}

@@ -449,6 +449,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
             // A file that cannot be opened throws here, outside the try; only resize or encode
             // failures give an empty array.
             System.Drawing.Bitmap b = new System.Drawing.Bitmap(fileName);
+            System.Drawing.Bitmap loaded = b;
             try
             {
                 if (reSize)
@@ -466,7 +467,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
                 MemoryStream ms = new MemoryStream();
                 return ms.ToArray();
             }
-            finally { b.Dispose(); }
+            finally { b.Dispose(); loaded.Dispose(); }
 
         }
 

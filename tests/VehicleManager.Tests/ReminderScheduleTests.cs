@@ -29,6 +29,7 @@ namespace VehicleManager.Tests
 			Assert.Equal(new DateTime(2024, 4, 30), ServiceSchedule.IncrementDate(d, "every 3 Months"));
 			Assert.Equal(new DateTime(2026, 1, 31), ServiceSchedule.IncrementDate(d, "every 2 Years"));
 			Assert.Equal(new DateTime(2024, 2, 29), ServiceSchedule.IncrementDate(d, ""));
+			Assert.Equal(new DateTime(2024, 2, 29), ServiceSchedule.IncrementDate(d, "Fortnightly"));
 		}
 
 		[Fact]
@@ -83,6 +84,12 @@ namespace VehicleManager.Tests
 			Assert.Equal("UpcomingDueDate", status(30, 20000, 13, 20000));
 			Assert.Equal("UpcomingDueOdometer", status(30, 20000, 30, 10400));
 			Assert.Equal("UpToDate", status(30, 20000, 14, 10500));
+
+			ServiceSchedule noDueOdometer = new ServiceSchedule();
+			noDueOdometer.VehicleId = v.VEHICLEID;
+			noDueOdometer.NextDueDate = DateTime.Today.AddDays(30);
+			Assert.Equal("UpToDate", noDueOdometer.ReminderStatus);
+			Assert.Equal("UpToDate", noDueOdometer.ServiceStatus);
 		}
 
 		[Fact]

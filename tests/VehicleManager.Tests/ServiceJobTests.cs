@@ -174,11 +174,13 @@ namespace VehicleManager.Tests
 			string due = "SELECT NEXTDUEDATE FROM SERVICESCHEDULE WHERE SERVICESCHEDULEID = " + schedule;
 			Assert.Equal(new DateTime(2024, 6, 1), HostDatabase.Scalar(due));
 			Assert.Equal(9200L, HostDatabase.Scalar("SELECT NEXTDUEODOMETER FROM SERVICESCHEDULE WHERE SERVICESCHEDULEID = " + schedule));
-			// A parts expense edited from the service's list takes only the difference out of stock.
+			// A parts expense edited from the service's list takes only the difference out of stock,
+			// once however often it is saved.
 			foreach (Expense e in loaded.Expenses)
 				if (e.ExpenseType == ExpenseType.Parts)
 				{
 					e.Quantity = 4;
+					e.Update();
 					e.Update();
 				}
 			Assert.Equal(6, new Part(partId).Quantity);

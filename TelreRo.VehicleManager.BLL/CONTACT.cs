@@ -29,16 +29,7 @@ namespace TelreRo.VehicleManager.BLL
 		{
 			get 
 			{
-				object obj = null;
-				if (IsColumnNull("VENDOR_ID"))
-				{
-					obj = null;
-				}
-				else
-				{
-					obj = base.VENDOR_ID;
-				}
-				return obj; 
+				return IsColumnNull("VENDOR_ID") ? (object)null : base.VENDOR_ID;
 			}
 			set 
 			{
@@ -85,7 +76,7 @@ namespace TelreRo.VehicleManager.BLL
         {
             if (CheckSecurity && !DatabaseSecurity.CheckAuthorizationToModify())
             {
-                throw (new AuthorizationFailedException("Cannot save Contact record while logged in with read-only access"));
+                throw new AuthorizationFailedException("Cannot save Contact record while logged in with read-only access");
             }
 
             // The deleted rows are copied out before the save, because afterwards they are gone

@@ -24,16 +24,7 @@ namespace TelreRo.VehicleManager.BLL
         {
             get
             {
-                object obj = null;
-                if (IsColumnNull("VENDOR_ID"))
-                {
-                    obj = null;
-                }
-                else
-                {
-                    obj = VENDOR_ID;
-                }
-                return obj;
+                return IsColumnNull("VENDOR_ID") ? (object)null : VENDOR_ID;
             }
             set
             {

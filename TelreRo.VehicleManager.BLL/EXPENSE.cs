@@ -19,7 +19,6 @@ namespace TelreRo.VehicleManager.BLL
         {
             double totalexpenses = 0.00;
             ListDictionary lst = new ListDictionary();
-            lst.Clear();
             lst.Add("@veh_id", VehicleID);
             object obj = LoadFromSqlScalar("GETTOTALEXPENSESBYVEHID", lst);
             if (obj != System.DBNull.Value)

@@ -3,7 +3,6 @@ using TelreRo.Common;
 using TelreRo.Common.DAL;
 using TelreRo.Common.Forms;
 using TelreRo.VehicleManager.DAL;
-using TelreRo.VehicleManager.BLL;
 
 namespace TelreRo.VehicleManager.BLL
 {

@@ -53,7 +53,7 @@ namespace TelreRo.VehicleManager.BLL
 	        {
                 if (IsColumnNull("FUELLOGID"))
                 {
-                    return (int)0;
+                    return 0;
                 }
                 return base.FUELLOGID;
 	        }
@@ -231,7 +231,7 @@ namespace TelreRo.VehicleManager.BLL
                 {
                     return true;
                 }
-                return (base.ISBUSINESSEXPENSE == 1) ? true : false;
+                return base.ISBUSINESSEXPENSE == 1;
             }
             set
             {
@@ -249,7 +249,6 @@ namespace TelreRo.VehicleManager.BLL
         {
             //paramaterized query
             ListDictionary ld = new ListDictionary();
-            ld.Clear();
             ld.Add("@veh_id", VehicleID);
 
             // This replaces any loaded rows with a single aggregate row. The Total* methods below

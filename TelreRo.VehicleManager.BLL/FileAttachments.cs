@@ -31,7 +31,7 @@ namespace TelreRo.VehicleManager.BLL
             get
             {
                 // The column stores the text "true" or "false"; anything else reads as false.
-                return base.IsPicture == "true" ? true : false;
+                return base.IsPicture == "true";
             }
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace TelreRo.VehicleManager.BLL
         {
             if (!this.DataTable.Columns.Contains("tempID"))
             {
-                this.DataTable.Columns.Add("tempID", System.Type.GetType("System.Int32"));
+                this.DataTable.Columns.Add("tempID", typeof(int));
                 // The counter restarts at zero whenever the column is recreated, for example after
                 // a save removed it.
                 this.tempid = 0;
@@ -126,7 +126,7 @@ namespace TelreRo.VehicleManager.BLL
             {
                 throw new AuthorizationFailedException("Cannot delete File Attachment while logged in with read-only access");
             }
-            System.Collections.Specialized.ListDictionary parameters = new System.Collections.Specialized.ListDictionary();
+            ListDictionary parameters = new ListDictionary();
             parameters.Add(_FileAttachments.Parameters.FileAttachmentID, FileAttachmentID);
             FileAttachments fa = new FileAttachments();
             return fa.LoadFromSqlNoExec("PD_FILEATTACHMENTS", parameters);

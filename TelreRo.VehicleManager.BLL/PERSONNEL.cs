@@ -20,7 +20,7 @@ namespace TelreRo.VehicleManager.BLL
             // the database or raises events.
             if (!DatabaseSecurity.CheckAuthorizationToModify())
             {
-                throw (new AuthorizationFailedException("Cannot save Personnel record while logged in with read-only access"));
+                throw new AuthorizationFailedException("Cannot save Personnel record while logged in with read-only access");
             }
             
             // The row state must be captured before base.Save, because saving accepts the changes

@@ -98,8 +98,7 @@ namespace TelreRo.VehicleManager.BLL
                 PersonItem ptmp = (PersonItem)obj;
                 if (ptmp != null)
                 {
-                    PersonItem ptmp2 = (PersonItem)ptmp;
-                    return this.PersonnelID.Equals(ptmp2.PersonnelID);
+                    return this.PersonnelID.Equals(ptmp.PersonnelID);
                 }
             }
 

@@ -3,7 +3,7 @@ namespace TelreRo.VehicleManager.BLL
     /// <summary>
     /// The pick lists the create script seeds; each value is the PickList_ID of its list.
     /// </summary>
-    public enum PickListModel : int
+    public enum PickListModel
     {
         FuelBrands = 1,
         FuelGrades = 2,

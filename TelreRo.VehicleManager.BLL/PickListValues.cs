@@ -19,7 +19,7 @@ namespace TelreRo.VehicleManager.BLL
             {
                 if (!DatabaseSecurity.CheckAuthorizationToModify())
                 {
-                    throw (new AuthorizationFailedException("Cannot save Master Service Item record while logged in with read-only access"));
+                    throw new AuthorizationFailedException("Cannot save Master Service Item record while logged in with read-only access");
                 }
 
                 // The state must be captured before base.Save, which resets it.
@@ -44,15 +44,15 @@ namespace TelreRo.VehicleManager.BLL
                 // silent.
                 switch (modelID)
                 {
-                    case ((int)PickListModel.FuelBrands):
+                    case (int)PickListModel.FuelBrands:
                         if (BrandChanged != null)
                             BrandChanged(null, null);
                         break;
-                    case ((int)PickListModel.FuelGrades):
+                    case (int)PickListModel.FuelGrades:
                         if (FuelGradeChanged != null)
                             FuelGradeChanged(null, null);
                         break;
-                    case ((int)PickListModel.StateProvinces):
+                    case (int)PickListModel.StateProvinces:
                         if (StateProvinceChanged != null)
                             StateProvinceChanged(null, null);
                         break;
@@ -118,11 +118,11 @@ namespace TelreRo.VehicleManager.BLL
         }
         #endregion
     }
-    #region PickList
+    #region PickListItem
     public class PickListItem
     {
-        private int pickListID = -1;
-        private string displayName;
+        private int pickListValueID = -1;
+        private string displayText;
 
         public PickListItem()
         {
@@ -139,11 +139,11 @@ namespace TelreRo.VehicleManager.BLL
         {
             get
             {
-                return this.pickListID;
+                return this.pickListValueID;
             }
             set
             {
-                this.pickListID = value;
+                this.pickListValueID = value;
             }
         }
 
@@ -151,11 +151,11 @@ namespace TelreRo.VehicleManager.BLL
         {
             get
             {
-                return this.displayName;
+                return this.displayText;
             }
             set
             {
-                this.displayName = value;
+                this.displayText = value;
             }
         }
         #endregion
@@ -171,8 +171,7 @@ namespace TelreRo.VehicleManager.BLL
                 PickListItem ptmp = (PickListItem)obj;
                 if (ptmp != null)
                 {
-                    PickListItem ptmp2 = (PickListItem)ptmp;
-                    return this.PickListValueID.Equals(ptmp2.PickListValueID);
+                    return this.PickListValueID.Equals(ptmp.PickListValueID);
                 }
             }
 

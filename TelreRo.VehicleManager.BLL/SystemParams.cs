@@ -14,7 +14,7 @@ namespace TelreRo.VehicleManager.BLL
         {
             if (!DatabaseSecurity.CheckAuthorizationToModify())
             {
-                throw (new AuthorizationFailedException("Cannot save System Parameter record while logged in with read-only access"));
+                throw new AuthorizationFailedException("Cannot save System Parameter record while logged in with read-only access");
             }
             // The timestamp is stamped just before the save so it records the time of the save
             // itself.

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using TelreRo.VehicleMaintenance.DataAccess;
-using TelreRo.VehicleManager.BLL;
 using TelreRo.VehicleManager.DAL;
 
 namespace TelreRo.VehicleManager.BLL

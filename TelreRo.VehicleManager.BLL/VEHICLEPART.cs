@@ -43,11 +43,11 @@ namespace TelreRo.VehicleManager.BLL
             {
                 // The vehicle id is read before MarkAsDeleted, because a deleted row's current
                 // values can no longer be read. It then becomes the event sender.
-                object obj = vp.VEHICLE_ID;
+                object vehicleID = vp.VEHICLE_ID;
                 vp.MarkAsDeleted();
                 vp.Save();
                 if (PartUnlinkedFromVehicle != null)
-                    PartUnlinkedFromVehicle(obj, null);
+                    PartUnlinkedFromVehicle(vehicleID, null);
             }
         }
 

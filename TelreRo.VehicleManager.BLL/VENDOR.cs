@@ -25,7 +25,7 @@ namespace TelreRo.VehicleManager.BLL
         /// <summary>
         /// This exposes the current row publicly, which the base class keeps protected.
         /// </summary>
-        public System.Data.DataRow DataRow
+        public DataRow DataRow
         {
             get { return base.DataRow; }
         }
@@ -57,7 +57,7 @@ namespace TelreRo.VehicleManager.BLL
         {
             if (CheckSecurity && !DatabaseSecurity.CheckAuthorizationToModify())
             {
-                throw (new AuthorizationFailedException("Cannot save Vendor record while logged in with read-only access"));
+                throw new AuthorizationFailedException("Cannot save Vendor record while logged in with read-only access");
             }
 
             // The deleted rows are copied before the save removes them, and the copy is sent with

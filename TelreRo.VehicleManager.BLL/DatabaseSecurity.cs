@@ -100,7 +100,7 @@ namespace TelreRo.VehicleManager.BLL
             }
 
             // if NULL, no password required
-            return parms.IsColumnNull("ParameterValue") ? false : true;
+            return !parms.IsColumnNull("ParameterValue");
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace TelreRo.VehicleManager.BLL
     /// </summary>
     public class AuthenticateUserEventArgs : System.EventArgs
     {
-        private bool autoLoginAllowed;
+        private bool autoLoginEnabled;
         public AuthenticateUserEventArgs(bool autoLoginEnabled)
         {
             this.AutoLoginEnabled = autoLoginEnabled;
@@ -165,8 +165,8 @@ namespace TelreRo.VehicleManager.BLL
 
         public bool AutoLoginEnabled
         {
-            set { autoLoginAllowed = value; }
-            get { return autoLoginAllowed; }
+            set { autoLoginEnabled = value; }
+            get { return autoLoginEnabled; }
         }
     }
 

@@ -81,9 +81,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		{
 			base.SortObjectType = typeof(Part);
 
-			// Casting to object forces a reference comparison, so any == overload on Vehicle is
-			// not used for the null check.
-			if((object)vehicle == null)
+			if(vehicle == null)
 				throw new ArgumentNullException("vehicle");
 
             this.partdataset = new TelreRo.VehicleMaintenance.DataAccess.PartDataSet(vehicle.VEHICLEID, "VehicleId");
@@ -101,7 +99,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		{
 			base.SortObjectType = typeof(Part);
 
-			if((object)vehicle == null)
+			if(vehicle == null)
 				throw new ArgumentNullException("vehicle");
 
 			string whereClause = string.Empty;

@@ -243,7 +243,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
     /// <param name="index">The index to begin with.</param>
     public void CopyTo(ServiceTemplate[] array, int index)
     {
-      ((ICollection)this).CopyTo((Array)array, index);
+      ((ICollection)this).CopyTo(array, index);
     }
 
     /// <summary>

@@ -536,7 +536,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
             servicescheduledataset = new TelreRo.VehicleMaintenance.DataAccess.ServiceScheduleDataSet(vehicle.VEHICLEID, "VEHICLEID");
             foreach (DataRow row in this.servicescheduledataset.Tables[0].Rows)
             {
-                this.Add(new ServiceSchedule((DataRow)row));
+                this.Add(new ServiceSchedule(row));
             }
         }
         #endregion

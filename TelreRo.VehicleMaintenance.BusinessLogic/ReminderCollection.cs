@@ -51,7 +51,6 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
                 string message = String.Empty;
                 string dateType = String.Empty;
                 string currentValue = String.Empty;
-				string reminderType;
 				switch(this.ReminderStatus)
 				{
 					case "PastDueDate":
@@ -93,8 +92,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 				}
 				// Reading Vehicle here may load a vehicle from the data store when the row's
 				// vehicle id has changed.
-				reminderType = this.DataRow["DESCRIPTION"].ToString() + message + "due" + dateType + currentValue + "for your " + this.Vehicle.MODEL;
-				return reminderType;
+				return this.DataRow["DESCRIPTION"].ToString() + message + "due" + dateType + currentValue + "for your " + this.Vehicle.MODEL;
 			}
 		}
 		

@@ -136,8 +136,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		{
 			get 
 			{ 
-				Vehicle v=new Vehicle(VehicleId);
-				return v;
+				return new Vehicle(VehicleId);
 			}
 		}
 
@@ -210,8 +209,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 			get { 
 				// A new collection is loaded from the database on every read, so unsaved changes
 				// to an earlier collection do not show here.
-				ExpenseCollection ec=new ExpenseCollection(this);
-				return ec;
+				return new ExpenseCollection(this);
 			}
 		}
 		#endregion

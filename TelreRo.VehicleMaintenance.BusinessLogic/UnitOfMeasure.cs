@@ -167,11 +167,10 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		{ 
 			try
 			{
-				UnitOfMeasure obj1 = (UnitOfMeasure)obj;
+				UnitOfMeasure other = (UnitOfMeasure)obj;
 				if (obj == null)
 					return false;
-				UnitOfMeasure obj2 = obj1;
-				return (this.UnitId.Equals(obj2.UnitId));
+				return (this.UnitId.Equals(other.UnitId));
 			}
 			catch (InvalidCastException)
 			{

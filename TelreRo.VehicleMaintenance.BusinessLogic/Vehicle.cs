@@ -238,8 +238,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
         {
             get
             {
-                PartCollection coll = new PartCollection(this);
-                return coll;
+                return new PartCollection(this);
             }
         }
 

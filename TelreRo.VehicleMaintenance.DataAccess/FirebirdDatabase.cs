@@ -205,12 +205,12 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 		/// </summary>
 		private bool restoreserver(string fromFileName, string toDatabase)
 		{
-			bool restoreon = false;
+			bool restored = false;
 			try
 			{
 				TakeDatabaseOffline();
-				restoreon = RestoreViaGbak(fromFileName, VehicleMaintenanceDataAccessBase.DatabasePath, toDatabase, Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
-				return restoreon;
+				restored = RestoreViaGbak(fromFileName, VehicleMaintenanceDataAccessBase.DatabasePath, toDatabase, Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
+				return restored;
 			}
 			catch (Exception ex)
 			{
@@ -219,7 +219,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			}
 			finally
 			{
-				if (!restoreon)
+				if (!restored)
 					BringDatabaseOnline();
 			}
 		}
@@ -238,8 +238,8 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				executeGbak(arguments, false, true);
 				// The archive is first restored into a scratch file to test it, and only then
 				// replaces the live database with gbak -rep.
-				bool restoreon = restoreviaservicemanager(fromFileName, tempDB);
-				if (restoreon)
+				bool trialRestored = restoreviaservicemanager(fromFileName, tempDB);
+				if (trialRestored)
 				{
 					arguments = "-c -rep -v -user " + VehicleMaintenanceDataAccessBase.DatabaseUser + " -password " + VehicleMaintenanceDataAccessBase.DatabasePassword + " \"" + fromFileName + "\" \"" + machineName + ":" + databaseName + "\"";
 					return executeGbak(arguments, true, true);
@@ -268,16 +268,16 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 				{
 					FbConnection.ClearAllPools();
 				}
-				using (Process backupProcess = new Process())
+				using (Process gbakProcess = new Process())
 				{
-					backupProcess.StartInfo.UseShellExecute = false;
-					backupProcess.StartInfo.Arguments = arguments;
+					gbakProcess.StartInfo.UseShellExecute = false;
+					gbakProcess.StartInfo.Arguments = arguments;
 					// gbak.exe is expected to be in the application's startup folder.
-					backupProcess.StartInfo.FileName = Application.StartupPath + "\\gbak.exe";
-					backupProcess.StartInfo.CreateNoWindow = true;
-					backupProcess.Start();
-					backupProcess.WaitForExit();
-					if (backupProcess.ExitCode > 0)
+					gbakProcess.StartInfo.FileName = Application.StartupPath + "\\gbak.exe";
+					gbakProcess.StartInfo.CreateNoWindow = true;
+					gbakProcess.Start();
+					gbakProcess.WaitForExit();
+					if (gbakProcess.ExitCode > 0)
 					{
 						return false;
 					}
@@ -422,28 +422,28 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 		/// </summary>
 		private static bool executeGfix(string arguments)
 		{
-			Process backupProcess = new Process();
+			Process gfixProcess = new Process();
 			try
 			{
-				backupProcess.StartInfo.UseShellExecute = false;
-				backupProcess.StartInfo.Arguments = arguments;
-				backupProcess.StartInfo.FileName = Application.StartupPath + "\\gfix.exe";
-				backupProcess.StartInfo.CreateNoWindow = true;
-				backupProcess.Start();
-				backupProcess.WaitForExit();
-				if (backupProcess.ExitCode > 0)
+				gfixProcess.StartInfo.UseShellExecute = false;
+				gfixProcess.StartInfo.Arguments = arguments;
+				gfixProcess.StartInfo.FileName = Application.StartupPath + "\\gfix.exe";
+				gfixProcess.StartInfo.CreateNoWindow = true;
+				gfixProcess.Start();
+				gfixProcess.WaitForExit();
+				if (gfixProcess.ExitCode > 0)
 				{
-					throw new ApplicationException("gfix failed. Exit code: " + backupProcess.ExitCode.ToString());
+					throw new ApplicationException("gfix failed. Exit code: " + gfixProcess.ExitCode.ToString());
 				}
 				return true;
 			}
 			catch
 			{
-				throw new ApplicationException("gfix failed. Exit code: " + backupProcess.ExitCode.ToString());
+				throw new ApplicationException("gfix failed. Exit code: " + gfixProcess.ExitCode.ToString());
 			}
 			finally
 			{
-				backupProcess.Dispose();
+				gfixProcess.Dispose();
 			}
 		}
 		/// <summary>

@@ -53,11 +53,11 @@ namespace TelreRo.VehicleMaintenance.DataAccess
         /// the application configuration file to create the database
         /// and create tables and stored procedures.
         /// </summary>
-        public override void Create(string dbScriptPath)
+        public override void Create(string databasePath)
         {
             // The argument is stored as the database path, not read as a script path; the script
             // itself still comes from the DbCreateScript setting.
-            DatabasePath = dbScriptPath;
+            DatabasePath = databasePath;
             using (TextReader sr = GetContentsAsStreamReaderFromEmbeddedResource(ConfigurationManager.AppSettings["DbCreateScript"]))
             {
                 CreateFromScript(sr);
@@ -115,14 +115,14 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                 // script entries must be listed in ascending version order.
                 foreach (string key in ConfigurationManager.AppSettings.AllKeys)
                 {
-                    string DbUpdate = "DbUpdateScript";
-                    if (key.StartsWith(DbUpdate))
+                    string updateScriptPrefix = "DbUpdateScript";
+                    if (key.StartsWith(updateScriptPrefix))
                     {
                         // The script number is whatever follows the prefix; for key
-                        // "DbUpdateScript12" updateNum is 2 and the parsed version is 12. A key
+                        // "DbUpdateScript12" suffixLength is 2 and the parsed version is 12. A key
                         // whose suffix is not an integer throws and ends the whole upgrade.
-                        int updateNum = key.Length - DbUpdate.Length;
-                        int newSchemaVersion = Convert.ToInt32(key.Substring(key.Length - updateNum, key.Length - DbUpdate.Length), (IFormatProvider)CultureInfo.InvariantCulture);
+                        int suffixLength = key.Length - updateScriptPrefix.Length;
+                        int newSchemaVersion = Convert.ToInt32(key.Substring(key.Length - suffixLength, key.Length - updateScriptPrefix.Length), (IFormatProvider)CultureInfo.InvariantCulture);
                         //update scripts are numbered and named the same as schema version numbers.  Only run scripts that are tied to a schema version number
                         // that is higher than the existing db schema version and lower than the application schema version
                         if (newSchemaVersion > dbSchemaVersion && newSchemaVersion <= appSchemaVersion)

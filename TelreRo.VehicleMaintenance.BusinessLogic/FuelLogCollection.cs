@@ -20,8 +20,8 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic {
 		/// <summary>
 		/// With false nothing is loaded and no dataset is held, so Dispose has nothing to release.
 		/// </summary>
-		public FuelLogCollection(bool fillLocation) {
-			if (fillLocation) {
+		public FuelLogCollection(bool fillCollection) {
+			if (fillCollection) {
 				fuellogdataset = new FuelLogDataSet();
 				// An empty filter keeps every row; sorting on FillUpDate puts the collection in
 				// fill-up order, oldest first.

@@ -401,10 +401,10 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 
 		private ExpenseDataSet expensedataset;
 
-		public ExpenseCollection(bool fillLocation)
+		public ExpenseCollection(bool fillCollection)
 		{
 			// With false, the collection starts empty and has no dataset.
-			if (fillLocation)
+			if (fillCollection)
 			{
 				//fill the expense collection from what we got from the database
 				this.expensedataset = new ExpenseDataSet();

@@ -27,7 +27,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
         #endregion
 
         #region Fields
-        private static ReminderCollection vehicleServiceSchedules;
+        private static ReminderCollection reminderCollection;
         private SERVICESCHEDULES ss;
         #endregion
 
@@ -222,12 +222,12 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
                 // This collection is static and loaded once for all vehicles, so each read
                 // refilters it, and a reference taken earlier follows whichever vehicle read it
                 // last.
-                if (vehicleServiceSchedules == null)
+                if (reminderCollection == null)
                 {
-                    vehicleServiceSchedules = new ReminderCollection(true);
+                    reminderCollection = new ReminderCollection(true);
                 }
-                vehicleServiceSchedules.Filter = "VEHICLE_ID = " + this.VEHICLEID;
-                return vehicleServiceSchedules;
+                reminderCollection.Filter = "VEHICLE_ID = " + this.VEHICLEID;
+                return reminderCollection;
             }
         }
 

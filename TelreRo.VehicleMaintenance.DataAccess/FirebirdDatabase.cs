@@ -163,7 +163,6 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			fbcsb.UserID = VehicleMaintenanceDataAccessBase.DatabaseUser;
 			fbcsb.Password = VehicleMaintenanceDataAccessBase.DatabasePassword;
 
-			FbCommand cmd = new FbCommand();
 			FbRestore restoreSvc = new FbRestore();
 			restoreSvc.ConnectionString = fbcsb.ToString();
 			restoreSvc.BackupFiles.Add(new FbBackupFile(fromFileName, 2048));
@@ -305,7 +304,6 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			fbcsb.Password = VehicleMaintenanceDataAccessBase.DatabasePassword;
 			
 			// Configure parameters for the restore operation 
-			FbCommand cmd = new FbCommand();
 			FbRestore restoreSvc = new FbRestore();
 			restoreSvc.ConnectionString = fbcsb.ToString();
 			restoreSvc.BackupFiles.Add(new FbBackupFile(fromFileName, 2048));

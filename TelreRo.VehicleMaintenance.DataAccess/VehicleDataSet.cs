@@ -39,8 +39,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
             if (dbCommandWrapper.GetParameterValue("@MAXODOMETER").ToString().Length > 0)
             {
                 // The output is declared Int32 but returned as float, so 48213 becomes 48213f.
-                float ans = System.Convert.ToSingle(dbCommandWrapper.GetParameterValue("@MAXODOMETER").ToString(), CultureInfo.CurrentCulture);
-                return (ans);
+                return System.Convert.ToSingle(dbCommandWrapper.GetParameterValue("@MAXODOMETER").ToString(), CultureInfo.CurrentCulture);
             }
 
             return 0;

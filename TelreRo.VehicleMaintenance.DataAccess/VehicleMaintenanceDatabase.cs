@@ -122,7 +122,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                         // "DbUpdateScript12" suffixLength is 2 and the parsed version is 12. A key
                         // whose suffix is not an integer throws and ends the whole upgrade.
                         int suffixLength = key.Length - updateScriptPrefix.Length;
-                        int newSchemaVersion = Convert.ToInt32(key.Substring(key.Length - suffixLength, key.Length - updateScriptPrefix.Length), (IFormatProvider)CultureInfo.InvariantCulture);
+                        int newSchemaVersion = Convert.ToInt32(key.Substring(key.Length - suffixLength, key.Length - updateScriptPrefix.Length), CultureInfo.InvariantCulture);
                         //update scripts are numbered and named the same as schema version numbers.  Only run scripts that are tied to a schema version number
                         // that is higher than the existing db schema version and lower than the application schema version
                         if (newSchemaVersion > dbSchemaVersion && newSchemaVersion <= appSchemaVersion)
@@ -170,7 +170,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
         {
             // The setting must parse as an integer; a missing or non-numeric value throws before
             // the try block and before the database is taken offline.
-            int AppSchemaVersion = Convert.ToInt32(ConfigurationManager.AppSettings["AppSchemaVersion"], (IFormatProvider)CultureInfo.InvariantCulture);
+            int AppSchemaVersion = Convert.ToInt32(ConfigurationManager.AppSettings["AppSchemaVersion"], CultureInfo.InvariantCulture);
            
             try
             {
@@ -187,7 +187,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
                     {
                         try
                         {
-                            UpdateSchema((float)dbSchemaVersion, (float)AppSchemaVersion);
+                            UpdateSchema(dbSchemaVersion, AppSchemaVersion);
                         }
                         catch (Exception)
                         {
@@ -239,12 +239,10 @@ namespace TelreRo.VehicleMaintenance.DataAccess
         /// </summary>
         static public TextReader GetContentsAsStreamReaderFromEmbeddedResource(string resourceName)
         {
-            TextReader rdr = null;
             // Retrieve the currently executing assembly
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             // Read the embedded txt resource
-            rdr = new StreamReader(executingAssembly.GetManifestResourceStream(resourceName), System.Text.Encoding.GetEncoding(1252));
-            return rdr;
+            return new StreamReader(executingAssembly.GetManifestResourceStream(resourceName), System.Text.Encoding.GetEncoding(1252));
 
         }
 

@@ -275,11 +275,11 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
           // The difference is taken from the stock. With stock 10, original 2 and new 5 the stock
           // becomes 7. With new 1 it becomes 11. Convert.ToInt32 rounds half to even, so 2.5
           // becomes 2.
-          int quantity = Convert.ToInt32(this.Quantity) - this.originalQuantity;
+          int difference = Convert.ToInt32(this.Quantity) - this.originalQuantity;
 
           // Stock is floored at 0. With stock 3 and a difference of 5 the result is 0.
-          if (part.Quantity - quantity > 0) {
-            part.Quantity = part.Quantity - quantity;
+          if (part.Quantity - difference > 0) {
+            part.Quantity = part.Quantity - difference;
           } else {
             part.Quantity = 0;
           }
@@ -316,10 +316,10 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
     {
       try {
         // A null obj returns false. Two unsaved expenses both have id 0 and compare equal.
-        Expense fuellobj = (Expense)obj;
+        Expense expenseobj = (Expense)obj;
 
-        if (fuellobj != null) {
-          return this.ExpenseId.Equals(fuellobj.ExpenseId);
+        if (expenseobj != null) {
+          return this.ExpenseId.Equals(expenseobj.ExpenseId);
         }
       } catch (InvalidCastException) {
         return false;

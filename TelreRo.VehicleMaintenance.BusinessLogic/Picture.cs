@@ -105,19 +105,19 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		/// </summary>
 		public static Image resizeImage(Bitmap image)
 		{
-			int region = 300;
+			int width = 300;
 			int height = 300;
 			ImageResize _thumbnail = new ImageResize();
 			_thumbnail.Image = image;
 			_thumbnail.PreserveAspectRatio = true;
-			if(image.Size.Width > region || image.Size.Height > height)
+			if(image.Size.Width > width || image.Size.Height > height)
 			{
 				//determine whether the image should be resized on the height or the width
 				//based on how much will change by decreasing each
 				if(image.Size.Width > image.Size.Height)
 				{
-					if(image.Size.Width > region)
-						_thumbnail.Width = region;
+					if(image.Size.Width > width)
+						_thumbnail.Width = width;
 				}
 				else
 				{

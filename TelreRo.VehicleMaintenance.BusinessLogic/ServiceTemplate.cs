@@ -95,10 +95,10 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 			if (servicetemplatedataset == null)
 			{
 				this.servicetemplatedataset = new ServiceTemplateDataSet();
-				DataRow temp = servicetemplatedataset.Tables[0].NewRow();
-				foreach (DataColumn col in temp.Table.Columns)
+				DataRow newrow = servicetemplatedataset.Tables[0].NewRow();
+				foreach (DataColumn col in newrow.Table.Columns)
 				{
-					temp[col.ColumnName] = this.servicetemplatedatarow[col.ColumnName];
+					newrow[col.ColumnName] = this.servicetemplatedatarow[col.ColumnName];
 				}
 			}
 			// The data set inserts every row that is not Modified, so a saved template is marked

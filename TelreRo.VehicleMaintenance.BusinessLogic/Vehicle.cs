@@ -407,7 +407,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
             bool isRemoved = false;
             bool isAdded = false;
             bool isModified = false;
-            int value = -1;
+            int removedVehicleId = -1;
             // Row state is read before base.Save, which commits the row, so at most one of the
             // three events is raised afterwards.
             if (DataRow.RowState == DataRowState.Deleted)
@@ -415,7 +415,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
                 isRemoved = true;
                 // A deleted row's current values cannot be read, so the ID comes from the original
                 // version.
-                value = Convert.ToInt32(DataRow["VehicleID", DataRowVersion.Original]);
+                removedVehicleId = Convert.ToInt32(DataRow["VehicleID", DataRowVersion.Original]);
             }
             if (DataRow.RowState == DataRowState.Added)
             {
@@ -429,7 +429,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
             if (isRemoved)
             {
                 // The sender here is the removed vehicle's ID as an int, not a Vehicle.
-                if (VehicleRemoved != null) VehicleRemoved(value, null);
+                if (VehicleRemoved != null) VehicleRemoved(removedVehicleId, null);
                 return;
             }
             if (isAdded)
@@ -474,9 +474,9 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
         {
             const int w = 300, h = 300;
 
-            ImageResize obj = new ImageResize();
-            obj.Image = image;
-            obj.PreserveAspectRatio = true;
+            ImageResize resizer = new ImageResize();
+            resizer.Image = image;
+            resizer.PreserveAspectRatio = true;
 
             // Images within 300 by 300 come back as the same instance, unchanged.
             if (image.Size.Width > w || image.Size.Height > h)
@@ -485,13 +485,13 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
                 // limited to a width of 300; square and portrait images are limited by height.
                 if (image.Size.Width > image.Size.Height)
                 {
-                    if (image.Size.Width > w) obj.Width = w;
+                    if (image.Size.Width > w) resizer.Width = w;
                 }
                 else
                 {
-                    obj.Height = h;
+                    resizer.Height = h;
                 }
-                return obj.GetThumbnail();
+                return resizer.GetThumbnail();
             }
             return image;
         }

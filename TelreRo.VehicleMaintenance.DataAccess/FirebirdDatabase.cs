@@ -114,7 +114,7 @@ namespace TelreRo.VehicleMaintenance.DataAccess
 			}
 			else
 			{
-				fbcsb.ServerType = 0;
+				fbcsb.ServerType = FbServerType.Default;
 				fbcsb.DataSource = VehicleMaintenanceDataAccessBase.DatabasePath;
 				fbcsb.Database = "VehicleManager";
 			}

@@ -41,7 +41,7 @@ namespace TelreRo.VehicleMaintenance.BusinessLogic
 		public ServiceEntry()
 		{
 			// The dataset built here is kept so Update does not have to build one and copy the row
-			// into it; the new row is never added to the table.
+			// into it; the new row joins the table only when Update inserts it.
 			serviceentrydataset = new ServiceEntryDataSet(false);
 			serviceentrydatarow = serviceentrydataset.Tables[0].NewRow();
 		}

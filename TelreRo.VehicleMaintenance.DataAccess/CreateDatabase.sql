@@ -2081,7 +2081,7 @@ INSERT INTO PICKLIST (PICKLISTNAME) VALUES ('FuelBrands');
 INSERT INTO PICKLIST (PICKLISTNAME) VALUES ('FuelGrades');
 INSERT INTO PICKLIST (PICKLISTNAME) VALUES ('StateProvinces');
 
-/* Create script, part 2: the stored procedures of the 004 DataSets (Enterprise Library).
+/* The stored procedures of the DataAccess DataSets (Enterprise Library).
    Inputs are bound by position, in the order the DataSet adds its parameters. Procedures read as
    row sets are selectable (SUSPEND); an insert procedure hands the new key back as its first
    output. Inputs that the DataSets send as DbType.Double or DbType.Decimal into FLOAT columns are
@@ -2339,7 +2339,7 @@ BEGIN
     SUSPEND;
 END^
 
-/* The 004 writers send the first 11 columns only; DRIVER_ID, BRAND_ID, STATEPROVINCE_ID,
+/* The DataAccess writers send the first 11 columns only; DRIVER_ID, BRAND_ID, STATEPROVINCE_ID,
    FUELGRADE_ID, NOTES and ISBUSINESSEXPENSE are left as they are (NULL after ADDFUELLOGENTRY). */
 CREATE PROCEDURE UPDATEFUELLOG (
   IN_FUELLOGID INTEGER,
@@ -2464,7 +2464,7 @@ BEGIN
     SUSPEND;
 END^
 
-/* VENDOR_ID is not sent by the 004 writers and is left as it is. */
+/* VENDOR_ID is not sent by the DataAccess writers and is left as it is. */
 CREATE PROCEDURE PART_UPD (
   IN_PARTID INTEGER,
   IN_PARTNAME VARCHAR(255),
@@ -2625,7 +2625,7 @@ BEGIN
     SUSPEND;
 END^
 
-/* COMPLETIONDATE comes first in the 004 writers, unlike the SERVICE column order. */
+/* COMPLETIONDATE comes first in the DataAccess writers, unlike the SERVICE column order. */
 CREATE PROCEDURE SERVICE_UPD (
   IN_SERVICEID INTEGER,
   IN_COMPLETIONDATE DATE,
@@ -2719,7 +2719,7 @@ BEGIN
   DELETE FROM SERVICEITEM WHERE SERVICEITEMID = :IN_SERVICEITEMID;
 END^
 
-/* CALENDARREMINDERFREQUENCY and ODOMETERREMINDERFREQUENCY are not sent by the 004 writers and
+/* CALENDARREMINDERFREQUENCY and ODOMETERREMINDERFREQUENCY are not sent by the DataAccess writers and
    are left as they are (NULL after SERVICESCHEDULE_INS). */
 CREATE PROCEDURE SERVICESCHEDULE_UPD (
   IN_SERVICESCHEDULEID INTEGER,

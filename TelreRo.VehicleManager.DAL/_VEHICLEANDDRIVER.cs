@@ -1202,12 +1202,12 @@ namespace TelreRo.VehicleManager.DAL
 					{
 						// The parameter is paired with a new FbParameter from Parameters. That
 						// gives it its own name, type and size for binding.
-						WhereParameter temp = new WhereParameter(ColumnNames.VEHICLEID, _VEHICLEANDDRIVER.Parameters.VEHICLEID);
+						WhereParameter where = new WhereParameter(ColumnNames.VEHICLEID, _VEHICLEANDDRIVER.Parameters.VEHICLEID);
 						// The parameter is registered with the query as soon as it is created,
 						// before the caller has set a value. Reading a property and not using it
 						// still leaves an entry on Query.
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1215,9 +1215,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.MODEL, _VEHICLEANDDRIVER.Parameters.MODEL);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.MODEL, _VEHICLEANDDRIVER.Parameters.MODEL);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1225,9 +1225,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.VIN, _VEHICLEANDDRIVER.Parameters.VIN);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.VIN, _VEHICLEANDDRIVER.Parameters.VIN);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1235,9 +1235,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.MAKE, _VEHICLEANDDRIVER.Parameters.MAKE);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.MAKE, _VEHICLEANDDRIVER.Parameters.MAKE);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1245,9 +1245,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.EXTERIORCOLOR, _VEHICLEANDDRIVER.Parameters.EXTERIORCOLOR);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.EXTERIORCOLOR, _VEHICLEANDDRIVER.Parameters.EXTERIORCOLOR);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1255,9 +1255,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.LICENSENUMBER, _VEHICLEANDDRIVER.Parameters.LICENSENUMBER);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.LICENSENUMBER, _VEHICLEANDDRIVER.Parameters.LICENSENUMBER);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1265,9 +1265,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.MODELYEAR, _VEHICLEANDDRIVER.Parameters.MODELYEAR);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.MODELYEAR, _VEHICLEANDDRIVER.Parameters.MODELYEAR);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1275,9 +1275,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.PICTUREFILEPATH, _VEHICLEANDDRIVER.Parameters.PICTUREFILEPATH);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.PICTUREFILEPATH, _VEHICLEANDDRIVER.Parameters.PICTUREFILEPATH);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1285,9 +1285,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.ODOMETERREADING, _VEHICLEANDDRIVER.Parameters.ODOMETERREADING);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.ODOMETERREADING, _VEHICLEANDDRIVER.Parameters.ODOMETERREADING);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1295,9 +1295,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.ODOMETERUNIT, _VEHICLEANDDRIVER.Parameters.ODOMETERUNIT);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.ODOMETERUNIT, _VEHICLEANDDRIVER.Parameters.ODOMETERUNIT);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1305,9 +1305,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.PICTURE, _VEHICLEANDDRIVER.Parameters.PICTURE);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.PICTURE, _VEHICLEANDDRIVER.Parameters.PICTURE);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1315,9 +1315,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.LICENSERENEWAL, _VEHICLEANDDRIVER.Parameters.LICENSERENEWAL);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.LICENSERENEWAL, _VEHICLEANDDRIVER.Parameters.LICENSERENEWAL);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1325,9 +1325,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.INSURANCECOMPANY, _VEHICLEANDDRIVER.Parameters.INSURANCECOMPANY);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.INSURANCECOMPANY, _VEHICLEANDDRIVER.Parameters.INSURANCECOMPANY);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1335,9 +1335,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.INSURANCEACCOUNT, _VEHICLEANDDRIVER.Parameters.INSURANCEACCOUNT);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.INSURANCEACCOUNT, _VEHICLEANDDRIVER.Parameters.INSURANCEACCOUNT);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1345,9 +1345,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.INSURANCEPREMIUM, _VEHICLEANDDRIVER.Parameters.INSURANCEPREMIUM);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.INSURANCEPREMIUM, _VEHICLEANDDRIVER.Parameters.INSURANCEPREMIUM);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1355,9 +1355,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.INSURANCEDUEDATE, _VEHICLEANDDRIVER.Parameters.INSURANCEDUEDATE);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.INSURANCEDUEDATE, _VEHICLEANDDRIVER.Parameters.INSURANCEDUEDATE);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1365,9 +1365,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.ENGINE, _VEHICLEANDDRIVER.Parameters.ENGINE);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.ENGINE, _VEHICLEANDDRIVER.Parameters.ENGINE);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1375,9 +1375,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.TRANSMISSION, _VEHICLEANDDRIVER.Parameters.TRANSMISSION);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.TRANSMISSION, _VEHICLEANDDRIVER.Parameters.TRANSMISSION);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1385,9 +1385,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.NOTES, _VEHICLEANDDRIVER.Parameters.NOTES);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.NOTES, _VEHICLEANDDRIVER.Parameters.NOTES);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1395,9 +1395,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.VEHICLENUMBER, _VEHICLEANDDRIVER.Parameters.VEHICLENUMBER);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.VEHICLENUMBER, _VEHICLEANDDRIVER.Parameters.VEHICLENUMBER);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1405,9 +1405,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.PERSONNEL_ID, _VEHICLEANDDRIVER.Parameters.PERSONNEL_ID);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.PERSONNEL_ID, _VEHICLEANDDRIVER.Parameters.PERSONNEL_ID);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1415,9 +1415,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter temp = new WhereParameter(ColumnNames.DISPLAYNAME, _VEHICLEANDDRIVER.Parameters.DISPLAYNAME);
-						this._clause._entity.Query.AddWhereParameter(temp);
-						return temp;
+						WhereParameter where = new WhereParameter(ColumnNames.DISPLAYNAME, _VEHICLEANDDRIVER.Parameters.DISPLAYNAME);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 	
@@ -1822,11 +1822,11 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.VEHICLEID, _VEHICLEANDDRIVER.Parameters.VEHICLEID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.VEHICLEID, _VEHICLEANDDRIVER.Parameters.VEHICLEID);
 						// Registered as soon as it is read, like the Where tear-offs. The entry
 						// stays on Query until AggregateClauseReset or a flush.
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1834,9 +1834,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.MODEL, _VEHICLEANDDRIVER.Parameters.MODEL);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.MODEL, _VEHICLEANDDRIVER.Parameters.MODEL);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1844,9 +1844,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.VIN, _VEHICLEANDDRIVER.Parameters.VIN);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.VIN, _VEHICLEANDDRIVER.Parameters.VIN);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1854,9 +1854,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.MAKE, _VEHICLEANDDRIVER.Parameters.MAKE);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.MAKE, _VEHICLEANDDRIVER.Parameters.MAKE);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1864,9 +1864,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.EXTERIORCOLOR, _VEHICLEANDDRIVER.Parameters.EXTERIORCOLOR);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.EXTERIORCOLOR, _VEHICLEANDDRIVER.Parameters.EXTERIORCOLOR);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1874,9 +1874,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.LICENSENUMBER, _VEHICLEANDDRIVER.Parameters.LICENSENUMBER);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.LICENSENUMBER, _VEHICLEANDDRIVER.Parameters.LICENSENUMBER);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1884,9 +1884,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.MODELYEAR, _VEHICLEANDDRIVER.Parameters.MODELYEAR);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.MODELYEAR, _VEHICLEANDDRIVER.Parameters.MODELYEAR);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1894,9 +1894,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.PICTUREFILEPATH, _VEHICLEANDDRIVER.Parameters.PICTUREFILEPATH);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.PICTUREFILEPATH, _VEHICLEANDDRIVER.Parameters.PICTUREFILEPATH);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1904,9 +1904,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.ODOMETERREADING, _VEHICLEANDDRIVER.Parameters.ODOMETERREADING);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ODOMETERREADING, _VEHICLEANDDRIVER.Parameters.ODOMETERREADING);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1914,9 +1914,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.ODOMETERUNIT, _VEHICLEANDDRIVER.Parameters.ODOMETERUNIT);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ODOMETERUNIT, _VEHICLEANDDRIVER.Parameters.ODOMETERUNIT);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1924,9 +1924,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.PICTURE, _VEHICLEANDDRIVER.Parameters.PICTURE);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.PICTURE, _VEHICLEANDDRIVER.Parameters.PICTURE);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1934,9 +1934,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.LICENSERENEWAL, _VEHICLEANDDRIVER.Parameters.LICENSERENEWAL);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.LICENSERENEWAL, _VEHICLEANDDRIVER.Parameters.LICENSERENEWAL);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1944,9 +1944,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.INSURANCECOMPANY, _VEHICLEANDDRIVER.Parameters.INSURANCECOMPANY);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.INSURANCECOMPANY, _VEHICLEANDDRIVER.Parameters.INSURANCECOMPANY);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1954,9 +1954,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.INSURANCEACCOUNT, _VEHICLEANDDRIVER.Parameters.INSURANCEACCOUNT);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.INSURANCEACCOUNT, _VEHICLEANDDRIVER.Parameters.INSURANCEACCOUNT);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1964,9 +1964,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.INSURANCEPREMIUM, _VEHICLEANDDRIVER.Parameters.INSURANCEPREMIUM);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.INSURANCEPREMIUM, _VEHICLEANDDRIVER.Parameters.INSURANCEPREMIUM);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1974,9 +1974,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.INSURANCEDUEDATE, _VEHICLEANDDRIVER.Parameters.INSURANCEDUEDATE);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.INSURANCEDUEDATE, _VEHICLEANDDRIVER.Parameters.INSURANCEDUEDATE);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1984,9 +1984,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.ENGINE, _VEHICLEANDDRIVER.Parameters.ENGINE);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ENGINE, _VEHICLEANDDRIVER.Parameters.ENGINE);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -1994,9 +1994,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.TRANSMISSION, _VEHICLEANDDRIVER.Parameters.TRANSMISSION);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.TRANSMISSION, _VEHICLEANDDRIVER.Parameters.TRANSMISSION);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -2004,9 +2004,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.NOTES, _VEHICLEANDDRIVER.Parameters.NOTES);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.NOTES, _VEHICLEANDDRIVER.Parameters.NOTES);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -2014,9 +2014,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.VEHICLENUMBER, _VEHICLEANDDRIVER.Parameters.VEHICLENUMBER);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.VEHICLENUMBER, _VEHICLEANDDRIVER.Parameters.VEHICLENUMBER);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -2024,9 +2024,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.PERSONNEL_ID, _VEHICLEANDDRIVER.Parameters.PERSONNEL_ID);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.PERSONNEL_ID, _VEHICLEANDDRIVER.Parameters.PERSONNEL_ID);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	
@@ -2034,9 +2034,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter temp = new AggregateParameter(ColumnNames.DISPLAYNAME, _VEHICLEANDDRIVER.Parameters.DISPLAYNAME);
-						this._clause._entity.Query.AddAggregateParameter(temp);
-						return temp;
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.DISPLAYNAME, _VEHICLEANDDRIVER.Parameters.DISPLAYNAME);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 	

@@ -418,9 +418,9 @@ namespace TelreRo.VehicleManager.DAL
 					{
 						// Every read adds a new parameter to the query. For example, reading VIN
 						// twice adds two VIN conditions.
-						WhereParameter data = new WhereParameter(_VEHICLES.ColumnNames.VEHICLEID, _VEHICLES.Parameters.VEHICLEID);
-						this._clause._entity.Query.AddWhereParameter(data);
-						return data;
+						WhereParameter where = new WhereParameter(_VEHICLES.ColumnNames.VEHICLEID, _VEHICLES.Parameters.VEHICLEID);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 				
@@ -428,9 +428,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter data = new WhereParameter(_VEHICLES.ColumnNames.MODEL, _VEHICLES.Parameters.MODEL);
-						this._clause._entity.Query.AddWhereParameter(data);
-						return data;
+						WhereParameter where = new WhereParameter(_VEHICLES.ColumnNames.MODEL, _VEHICLES.Parameters.MODEL);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 				
@@ -438,9 +438,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter data = new WhereParameter(_VEHICLES.ColumnNames.VIN, _VEHICLES.Parameters.VIN);
-						this._clause._entity.Query.AddWhereParameter(data);
-						return data;
+						WhereParameter where = new WhereParameter(_VEHICLES.ColumnNames.VIN, _VEHICLES.Parameters.VIN);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 				
@@ -448,9 +448,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						WhereParameter data = new WhereParameter(_VEHICLES.ColumnNames.LONGVEHICLEDESCRIPTION, _VEHICLES.Parameters.LONGVEHICLEDESCRIPTION);
-						this._clause._entity.Query.AddWhereParameter(data);
-						return data;
+						WhereParameter where = new WhereParameter(_VEHICLES.ColumnNames.LONGVEHICLEDESCRIPTION, _VEHICLES.Parameters.LONGVEHICLEDESCRIPTION);
+						this._clause._entity.Query.AddWhereParameter(where);
+						return where;
 					}
 				}
 				
@@ -594,9 +594,9 @@ namespace TelreRo.VehicleManager.DAL
 					{
 						// Every read adds a new aggregate to the query. Use this path only to
 						// aggregate the same column more than once.
-						AggregateParameter data = new AggregateParameter(_VEHICLES.ColumnNames.VEHICLEID, _VEHICLES.Parameters.VEHICLEID);
-						this._clause._entity.Query.AddAggregateParameter(data);
-						return data;
+						AggregateParameter aggregate = new AggregateParameter(_VEHICLES.ColumnNames.VEHICLEID, _VEHICLES.Parameters.VEHICLEID);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 				
@@ -604,9 +604,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter data = new AggregateParameter(_VEHICLES.ColumnNames.MODEL, _VEHICLES.Parameters.MODEL);
-						this._clause._entity.Query.AddAggregateParameter(data);
-						return data;
+						AggregateParameter aggregate = new AggregateParameter(_VEHICLES.ColumnNames.MODEL, _VEHICLES.Parameters.MODEL);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 				
@@ -614,9 +614,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter data = new AggregateParameter(_VEHICLES.ColumnNames.VIN, _VEHICLES.Parameters.VIN);
-						this._clause._entity.Query.AddAggregateParameter(data);
-						return data;
+						AggregateParameter aggregate = new AggregateParameter(_VEHICLES.ColumnNames.VIN, _VEHICLES.Parameters.VIN);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 				
@@ -624,9 +624,9 @@ namespace TelreRo.VehicleManager.DAL
 				{
 					get
 					{
-						AggregateParameter data = new AggregateParameter(_VEHICLES.ColumnNames.LONGVEHICLEDESCRIPTION, _VEHICLES.Parameters.LONGVEHICLEDESCRIPTION);
-						this._clause._entity.Query.AddAggregateParameter(data);
-						return data;
+						AggregateParameter aggregate = new AggregateParameter(_VEHICLES.ColumnNames.LONGVEHICLEDESCRIPTION, _VEHICLES.Parameters.LONGVEHICLEDESCRIPTION);
+						this._clause._entity.Query.AddAggregateParameter(aggregate);
+						return aggregate;
 					}
 				}
 				

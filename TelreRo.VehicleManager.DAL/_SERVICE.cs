@@ -453,15 +453,15 @@ namespace TelreRo.VehicleManager.DAL
 
 		protected override IDbCommand GetInsertCommand()
 		{
-			IDbCommand cmd = new FbCommand();
+			FbCommand cmd = new FbCommand();
 			cmd.CommandType = CommandType.StoredProcedure;
 			// The seven placeholders bind by position, so the order CreateParameters adds them in
 			// must match the PI_SERVICE argument order.
 			cmd.CommandText = "EXECUTE PROCEDURE PI_SERVICE (?,?,?,?,?,?,?)";
-			CreateParameters((FbCommand)cmd);
+			CreateParameters(cmd);
 			FbParameter p;
 			
-			p = ((FbCommand)cmd).Parameters["@SERVICEID"];
+			p = cmd.Parameters["@SERVICEID"];
 			// InputOutput lets the procedure hand back the key it assigns, so the new row's
 			// SERVICEID is filled in after the insert.
 			p.Direction = ParameterDirection.InputOutput;
@@ -471,23 +471,23 @@ namespace TelreRo.VehicleManager.DAL
 		
 		protected override IDbCommand GetUpdateCommand()
 		{
-			IDbCommand cmd = new FbCommand();
+			FbCommand cmd = new FbCommand();
 			cmd.CommandType = CommandType.StoredProcedure;
 			// Same seven positional arguments as the insert, in the same order, but SERVICEID
 			// stays input only because an update does not change the key.
 			cmd.CommandText = "EXECUTE PROCEDURE PU_SERVICE (?,?,?,?,?,?,?)";
-			CreateParameters((FbCommand)cmd);
+			CreateParameters(cmd);
 			return cmd;			
 		}	
 		
 		protected override IDbCommand GetDeleteCommand()
 		{
-			IDbCommand cmd = new FbCommand();
+			FbCommand cmd = new FbCommand();
 			cmd.CommandType = CommandType.StoredProcedure;
 			// Only the key is sent, so PD_SERVICE identifies the row by SERVICEID alone.
 			cmd.CommandText = "EXECUTE PROCEDURE PD_SERVICE (?)";
 			FbParameter p;
-			p = ((FbCommand)cmd).Parameters.Add(_SERVICE.Parameters.SERVICEID);
+			p = cmd.Parameters.Add(_SERVICE.Parameters.SERVICEID);
 			p.SourceColumn = ColumnNames.SERVICEID;
 			// Current version is read for the key, so a key edited after loading is the one sent
 			// to delete.

@@ -1218,7 +1218,7 @@ namespace TelreRo.VehicleManager.DAL
             // Only CONTACTID is switched to InputOutput, so the key the insert procedure hands
             // back can be written into the row through its SourceColumn; the other nine stay
             // input-only.
-            FbParameter param = (FbParameter)cmd.Parameters[_CONTACT.Parameters.CONTACTID.ParameterName];
+            FbParameter param = cmd.Parameters[_CONTACT.Parameters.CONTACTID.ParameterName];
             param.Direction = System.Data.ParameterDirection.InputOutput;
 
             return cmd;

@@ -577,7 +577,7 @@ namespace TelreRo.VehicleManager.DAL
 			// The insert procedure hands the generated key back through this parameter, so it must
 			// be InputOutput; left as Input, the new row keeps whatever PARTID it had locally and
 			// later updates or deletes by key miss the stored row.
-			FbParameter param = (FbParameter)cmd.Parameters[_PART.Parameters.PARTID.ParameterName];
+			FbParameter param = cmd.Parameters[_PART.Parameters.PARTID.ParameterName];
 			param.Direction = ParameterDirection.InputOutput;
 						
             return cmd;			

@@ -996,7 +996,7 @@ namespace TelreRo.VehicleManager.DAL
 					_aggregateClause = new _SERVICESCHEDULE.AggregateClause(this);
 				}
 
-				return _aggregateClause as _SERVICESCHEDULE.AggregateClause;
+				return _aggregateClause;
 			}
 		}
 
@@ -1350,7 +1350,7 @@ namespace TelreRo.VehicleManager.DAL
 			this.CreateParameters(cmd);
 			// The lookup uses the name of a freshly built parameter only for its ParameterName,
 			// which must match the name CreateParameters gave the key parameter.
-			FbParameter p = (FbParameter)cmd.Parameters[_SERVICESCHEDULE.Parameters.SERVICESCHEDULEID.ParameterName];
+			FbParameter p = cmd.Parameters[_SERVICESCHEDULE.Parameters.SERVICESCHEDULEID.ParameterName];
 			// The key travels both ways so the value the procedure hands back can be written into
 			// the new row; leaving it Input only would keep the in-memory key of an inserted row
 			// out of step with the table.

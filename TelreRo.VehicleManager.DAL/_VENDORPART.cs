@@ -551,7 +551,7 @@ namespace TelreRo.VehicleManager.DAL
 			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			// VENDORPARTID is made InputOutput so the key PI_VENDORPART returns can be written
 			// back into the row after the insert.
-			p = (FirebirdSql.Data.FirebirdClient.FbParameter)cmd.Parameters[_VENDORPART.Parameters.VENDORPARTID.ParameterName];
+			p = cmd.Parameters[_VENDORPART.Parameters.VENDORPARTID.ParameterName];
 			p.Direction = ParameterDirection.InputOutput;
 
 			return cmd;
@@ -565,7 +565,7 @@ namespace TelreRo.VehicleManager.DAL
 
 			this.CreateParameters(cmd);
 			
-			return cmd as IDbCommand;
+			return cmd;
 		}
 		
 		protected override IDbCommand GetDeleteCommand()
@@ -582,7 +582,7 @@ namespace TelreRo.VehicleManager.DAL
 			// The key is taken from the Current row version.
 			p.SourceVersion = DataRowVersion.Current;
 
-			return cmd as IDbCommand;
+			return cmd;
 		}
 		
 		/// <summary>
@@ -612,7 +612,7 @@ namespace TelreRo.VehicleManager.DAL
 			p.SourceColumn = ColumnNames.PREFERRED;
 			p.SourceVersion = DataRowVersion.Current;
 			
-			return cmd as IDbCommand;
+			return cmd;
 		}
 
 		#region Parameters
